@@ -1,0 +1,26 @@
+using System;
+using System.Text;
+
+namespace GALRANIA.Common.PdfLib
+{
+    internal class EncodingPdfText
+    {
+        internal static byte[] GetBytes(string text)
+        {
+            // Text that survives an ASCII round trip is written as plain bytes; anything else
+            // becomes UTF-16.
+            byte[] data = Encoding.ASCII.GetBytes(text);
+            if (text != Encoding.ASCII.GetString(data))
+            {
+                byte[] buf = Encoding.Unicode.GetBytes(text);
+                data = new byte[buf.Length + 2];
+                // Bytes 0xFF 0xFE lead the buffer, followed by little-endian UTF-16 code units.
+                data[1] = 254;
+                data[0] = 255;
+                Array.Copy(buf, 0, data, 2, buf.Length);
+            }
+
+            return data;
+        }
+    }
+}
