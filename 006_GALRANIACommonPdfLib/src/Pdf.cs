@@ -11,7 +11,7 @@ using System.Management;
 
 namespace GALRANIA.Common.PdfLib
 {	/// <summary>Represents an uncompressed versions of a compressed Pdf file.  </summary>
-	internal class Pdf: IDisposable
+	internal partial class Pdf: IDisposable
 	{
 		internal enum EntryType { Name, Reference, Dico, String, Integer, Array, Date }
 		private static readonly List<string> ReservedPropertyNames 

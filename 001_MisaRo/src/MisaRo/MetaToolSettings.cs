@@ -1174,7 +1174,7 @@ namespace MisaRo
         {
             Front,
             Back,
-            Both
+            Both, None = -1
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MisaRoLib;
 using DevExpress.XtraEditors;
+using CyviTra.ABRSearchService;
 
 namespace CyviTra {
   class DbConnector : IDbConnector {
@@ -33,6 +34,7 @@ namespace CyviTra {
     private const string AbnMapFieldMainBusinessStateCode = "State code";
     private const string AbnMapFieldTradingName = "Trading name";
 
+    private readonly string m_Url;
     private readonly string m_Password;
     private string m_TableName;
     private string m_RecordFieldName;
@@ -45,6 +47,7 @@ namespace CyviTra {
 
       m_Password = string.Empty;
       m_Password = password;
+      m_Url = url;
     }
 
     public bool AllowFindRange() {
@@ -147,6 +150,7 @@ namespace CyviTra {
         // without any message.
         if (TextTypeAbn.IsValid(recordValue)) {
           var abn = new ABRXMLSearch();
+          abn.Url = m_Url;
           switch (recordField.Name) {
             case AbnQueryFieldAbn:
               // The "N" argument and the password from the constructor are passed as given; the

@@ -33,7 +33,7 @@ namespace Jaltavio.Norvabex.RegisteredLettersSDK
         /// Without a where clause the terms are discarded, so parameters are never bound to a
         /// statement that has no placeholders.
         /// </summary>
-        internal RegisteredLetter[] Get(SQLiteConnection connection, string where, Term[] queryTerms)
+        internal RegisteredLetter[] Get(SQLiteConnection connection, string where, params Term[] queryTerms)
         {
             if (string.IsNullOrEmpty(where))
             {

@@ -29,7 +29,7 @@ namespace GALRANIA.Common
     #endregion Interfaces
 
     #region Common Structures
-    internal enum Zoom { Fit, FitHorizontal, FitVertical, FontSize, ScanResolution, None, FitZone }
+    internal enum Zoom { Fit, FitHorizontal, FitVertical, FontSize, ScanResolution, None, FitZone, Clip = Fit }
 
     /// <summary>
     /// Sequential layout so the fields keep this order when passed to native code.

@@ -1845,7 +1845,7 @@ namespace MisaRo.Controls
             this.btnPreviousPage = new DevExpress.XtraEditors.SimpleButton();
             this.btnFirstPage = new DevExpress.XtraEditors.SimpleButton();
             this.splitVertical = new DevExpress.XtraEditors.SplitContainerControl();
-            this.imgPage = new MisaRo.DrawSelection();
+            this.imgPage = new MisaRo.Controls.DrawSelection();
             this.lstCRules = new DevExpress.XtraTreeList.TreeList();
             this.colCNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.colCEnabled = new DevExpress.XtraTreeList.Columns.TreeListColumn();

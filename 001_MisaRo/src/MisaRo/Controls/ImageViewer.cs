@@ -44,7 +44,7 @@ namespace MisaRo.Controls
         private Size m_ZoomAreaSize;
         private int m_ActionIndex;
 
-        private Validate.Validity m_Valid;
+        private Validity m_Valid;
 
         private int m_CtrlDown;
         private int m_ShiftDown;
@@ -146,7 +146,7 @@ namespace MisaRo.Controls
 
                     // Failed is red, NotChecked is green, and any other result uses the blue
                     // highlight colour, all drawn with alpha 0x4B.
-                    var color = (Validate.Validity.Failed == m_Valid) ? Color.Red : (Validate.Validity.NotChecked == m_Valid) ? Color.Green : ColorHilightBorder;
+                    var color = (Validity.Failed == m_Valid) ? Color.Red : (Validity.NotChecked == m_Valid) ? Color.Green : ColorHilightBorder;
                     using (SolidBrush highlightBrush = new SolidBrush(Color.FromArgb(0x4B, color.R, color.G, color.B)))
                         eventArgs.Graphics.FillRectangle(highlightBrush, fullShadow);
                     eventArgs.Graphics.ResetClip();
@@ -413,7 +413,7 @@ namespace MisaRo.Controls
             Invalidate(false);
         }
 
-        public Validate.Validity Valid
+        public Validity Valid
         {
             set 
             { 

@@ -637,7 +637,6 @@ namespace MisaRo.Dialog
 
         #region Controls
 
-        private IContainer components;
         private ComboBoxEdit lstValidDocuments;
         private SimpleButton btnValidDocuments;
         private SimpleButton btnActivate;

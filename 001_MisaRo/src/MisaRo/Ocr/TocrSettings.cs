@@ -59,7 +59,7 @@ namespace MisaRo.Ocr
         /// </summary>
         internal Rules.Extract.TextBy[] TextBy = new Rules.Extract.TextBy[0];
   
-        internal enum Lex { Auto, On, Off }
+        internal enum Lex { Auto, On, Off, Standard = Off }
         internal enum Orientation { Auto, Rotate90, Rotate180, Rotate270 }
         internal enum Speed { Slow, Medium, Fast, Express }
         internal enum Matching { Line, Word, Character }

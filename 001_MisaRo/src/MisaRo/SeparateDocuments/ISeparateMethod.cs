@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GALRANIA.Common;
 using MisaRoLib;
 using Kofax.Eclipse.Base;
-using MetaToolSettings;
+using static MisaRo.MetaToolSettings;
 
 namespace MisaRo.SeparateDocuments
 {

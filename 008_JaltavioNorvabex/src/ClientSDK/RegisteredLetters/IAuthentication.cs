@@ -20,6 +20,7 @@ namespace Jaltavio.Norvabex.ClientSDK.RegisteredLetters
         RegisteredLetterResource AuthenticateWith(string token);
     }
 
+#if false // declared once, in InterfacesAndAdapters.cs
     /// <summary>
     /// First step of the fluent chain: authenticate straight away, which gives no send cache, or
     /// set a safe send path first so failed writes are kept for later.
@@ -52,4 +53,5 @@ namespace Jaltavio.Norvabex.ClientSDK.RegisteredLetters
         /// <returns>Returns itself to continue the fluent chain.</returns>
         IAuthentication AndSafeSend(string safeSendPath, Action<Exception> failedToSendLaterCallback);
     }
+#endif
 }

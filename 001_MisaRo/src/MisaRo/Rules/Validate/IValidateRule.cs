@@ -67,5 +67,5 @@ namespace MisaRo.Rules.Validate
 	/// <summary>
 	/// Order matters where code compares or sorts by Validity, since Invalid is lowest.
 	/// </summary>
-	public enum Validity { Invalid, NotChecked, Valid }
+	public enum Validity { Invalid, NotChecked, Valid, Failed = Invalid, NotValid = Invalid, Red = Invalid, NeedCheck = NotChecked, PassedCheck = NotChecked, Unvalidated = NotChecked, Checked = Valid, Ok = Valid, Validated = Valid, Green = Valid }
 }

@@ -85,7 +85,7 @@ namespace CB_SharePoint.SharePoint.Online
       try
       {
         string realm = m_Host.GetLeftPart(UriPartial.Authority) + "/_forms/default.aspx?wa=wsignin1.0";
-        string xml = GetResponse(Office365Sts, realm);
+        string xml = GetResponse(MisaRo_SharePoint.Properties.Settings.Default.Office365Sts, realm);
         XDocument xDoc = XDocument.Parse(xml);
 
         List<XElement> expires = new List<XElement>();

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using MisaRoLib;
 using MisaRo.Ocr;
+using GALRANIA.Common;
 using DevExpress.XtraEditors;
 
 namespace MisaRo.Rules.Extract.Extract.AdvancedOcr

@@ -42,11 +42,11 @@ namespace MisaRo.Rules.Extract.Find.LineMask
 		/// ones go at the end; the upgrade constructor casts from CRuleFindLineWords.Match, which
 		/// relies on both enums listing All, First, Last in the same order.
 		/// </summary>
-		internal enum Match { All, First, Last };
+		internal enum Match { All, First, Last, Any = All };
 		/// <summary>
 		/// Persisted as Int32 from version 7 on, so the order of members must not change.
 		/// </summary>
-		internal enum LineSelection { First, Second, FirstAndSecond, CustomList };
+		internal enum LineSelection { First, Second, FirstAndSecond, CustomList, Line = First };
 
 		#region Attributes
 

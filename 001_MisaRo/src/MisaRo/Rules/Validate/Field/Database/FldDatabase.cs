@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Validity = MisaRo.Rules.Validate.VRuleBase.Validity;
+using Validity = MisaRo.Rules.Validate.Validity;
 
 namespace MisaRo.Rules.Validate.Field.Database
 {

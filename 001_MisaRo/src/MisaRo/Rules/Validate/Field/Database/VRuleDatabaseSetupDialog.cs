@@ -54,7 +54,6 @@ namespace MisaRo.Rules.Validate.Field.Database
 		private string[]	   m_FilterValue;
 		private string   m_TifFileName = string.Empty;
 
-		private IContainer components;
 		private LabelControl lblPageNumber;
 		private ComboBoxEdit lstZoom;
 		private PanelControl panelZoneAlignment;
@@ -640,11 +639,11 @@ namespace MisaRo.Rules.Validate.Field.Database
 			get
 			{
 				List<string> result = new List<string>();
-				foreach (Control field in new Control[] { lstLookupDescription1, lstLookupDescription2, lstLookupDescription3 })
+				foreach (Control @field in new Control[] { lstLookupDescription1, lstLookupDescription2, lstLookupDescription3 })
 				{
-					if (!String.IsNullOrEmpty(field.Text))
+					if (!String.IsNullOrEmpty(@field.Text))
 					{
-						result.Add(field.Text);
+						result.Add(@field.Text);
 					}
 				}
 				return result.ToArray();

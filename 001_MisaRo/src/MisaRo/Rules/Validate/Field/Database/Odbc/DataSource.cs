@@ -5,6 +5,7 @@ using MisaRoLib;
 
 namespace MisaRo.Rules.Validate.Field.Database.Odbc
 {
+    using Field = MisaRoLib.Field;
     /// <summary>
     /// Wraps one ODBC data source and the formatter chosen for its driver. Every member that
     /// forwards to the formatter needs IsSupported to be true first, or it dereferences null.

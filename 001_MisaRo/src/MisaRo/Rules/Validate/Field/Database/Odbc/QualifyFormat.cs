@@ -5,7 +5,7 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc
 	/// </summary>
 	internal enum QualifyFormat
 	{
-		Default = 0,
+		Default = 0, None = Default,
 		OrderByTable = 1,
 		OrderBySchema = 2
 	}

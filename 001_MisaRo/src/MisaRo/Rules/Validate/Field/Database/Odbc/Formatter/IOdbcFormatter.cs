@@ -3,6 +3,7 @@ using MisaRoLib;
 
 namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
 {
+	using Field = MisaRoLib.Field;
 	/// <summary>
 	/// Builds driver-specific lookup SQL from catalog schema rows.
 	/// </summary>

@@ -6,6 +6,7 @@ using MisaRoLib;
 
 namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
 {
+    using Field = MisaRoLib.Field;
     /// <summary>
     /// Builds table and column descriptions and SELECT text for any ODBC driver. Bracketing and
     /// case mode are held in fields set by FindString, so one instance must not build two

@@ -1,0 +1,90 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+namespace MisaRo.Rules.Format.Text
+{
+	partial class CRuleFormatTextSetupDialog
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			barManagerForPopupMenu = new BarManager(components);
+			barManagerForPopupMenu.Form = this;
+			popupMenuOutputFormat = new PopupMenu(components) { Manager = barManagerForPopupMenu };
+			lblIndexField = new LabelControl { Location = new Point(13, 15), TabIndex = 0, Text = "Index field:" };
+			lstIndexField = new ComboBoxEdit { Location = new Point(122, 12), Size = new Size(350, 20), TabIndex = 1, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+			lstIndexField.Properties.DropDownRows = 15;
+			lstIndexField.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+			lblDescription = new LabelControl { Location = new Point(13, 41), TabIndex = 2, Text = "Description:" };
+			txtDescription = new TextEdit { Location = new Point(122, 38), Size = new Size(350, 20), TabIndex = 3, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+			lblOutputFormat = new LabelControl { Location = new Point(13, 67), TabIndex = 4, Text = "Output format:" };
+			txtOutputFormat = new TextEdit { Location = new Point(122, 64), Size = new Size(269, 20), TabIndex = 5, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+			txtOutputFormat.EditValueChanged += UpdateResult;
+			btnOutputFormat = new SimpleButton { Location = new Point(397, 62), Size = new Size(75, 23), TabIndex = 6, Text = "Setup...", Anchor = AnchorStyles.Top | AnchorStyles.Right };
+			btnOutputFormat.Click += btnOutputFormat_Click;
+			lblAlignment = new LabelControl { Location = new Point(13, 96), TabIndex = 7, Text = "Alignment:" };
+			radAlignment = new RadioGroup { Location = new Point(122, 93), Size = new Size(350, 24), TabIndex = 8, Properties = { Columns = 2 } };
+			radAlignment.Properties.Items.AddRange(new[] { new RadioGroupItem(null, "Left"), new RadioGroupItem(null, "Right") });
+			radAlignment.SelectedIndexChanged += UpdateResult;
+			lblExample = new LabelControl { Location = new Point(13, 125), TabIndex = 10, Text = "Example:" };
+			txtExample = new TextEdit { Location = new Point(122, 122), Size = new Size(350, 20), TabIndex = 11, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+			txtExample.EditValueChanged += UpdateResult;
+			lblResult = new LabelControl { Location = new Point(13, 151), TabIndex = 12, Text = "Result:" };
+			lblResultValue = new LabelControl { Location = new Point(122, 151), TabIndex = 13 };
+			btnOK = new SimpleButton { Location = new Point(316, 179), Size = new Size(75, 23), TabIndex = 14, Text = "OK", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+			btnOK.Click += btnOK_Click;
+			btnCancel = new SimpleButton { Location = new Point(397, 179), Size = new Size(75, 23), TabIndex = 15, Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+			SuspendLayout();
+			AcceptButton = btnOK;
+			CancelButton = btnCancel;
+			ClientSize = new Size(484, 214);
+			Controls.AddRange(new Control[] { lblIndexField, lstIndexField, lblDescription, txtDescription, lblOutputFormat, txtOutputFormat, btnOutputFormat, lblAlignment, radAlignment,
+				lblExample, txtExample, lblResult, lblResultValue, btnOK, btnCancel });
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			ShowIcon = false;
+			ShowInTaskbar = false;
+			StartPosition = FormStartPosition.CenterParent;
+			Text = "Format Text - Setup";
+			ResumeLayout(false);
+			PerformLayout();
+		}
+
+		#endregion
+
+		private BarManager barManagerForPopupMenu;
+		private PopupMenu popupMenuOutputFormat;
+		private LabelControl lblIndexField;
+		private ComboBoxEdit lstIndexField;
+		private LabelControl lblDescription;
+		private TextEdit txtDescription;
+		private LabelControl lblOutputFormat;
+		private TextEdit txtOutputFormat;
+		private SimpleButton btnOutputFormat;
+		private LabelControl lblAlignment;
+		private RadioGroup radAlignment;
+		private LabelControl lblExample;
+		private TextEdit txtExample;
+		private LabelControl lblResult;
+		private LabelControl lblResultValue;
+		private SimpleButton btnOK;
+		private SimpleButton btnCancel;
+	}
+}
