@@ -12,6 +12,18 @@ namespace MisaRo.Ocr
 {
     internal class Tocr : TocrDeclares
     {
+        internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings)
+        {
+            return OcrFile(tifFileName, resolution, settings, settings.TextBy, settings.OcrFormatter);
+        }
+
+        internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings,
+                                       out int minimumConfidence, out int minimumCharacterSize, out int maximumCharacterSize)
+        {
+            return OcrFile(tifFileName, resolution, settings, out minimumConfidence, out minimumCharacterSize,
+                           out maximumCharacterSize, settings.TextBy, settings.OcrFormatter, false);
+        }
+
         internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings,
                                        MisaRo.Rules.Extract.TextBy[] replace, IOcrFormatter formatter)
         {

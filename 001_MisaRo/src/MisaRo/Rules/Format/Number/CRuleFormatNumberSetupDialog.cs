@@ -33,8 +33,8 @@ namespace MisaRo.Rules.Format.Number
 		internal string Example { get { return txtExample.Text; } }
 
 		/// <summary>
-		/// A copy of the rule's currency format with the edited symbol, separators and decimals;
-		/// throws while the currency decimal separator is empty.
+		/// A copy of the rule's currency format with the edited symbol, separators and decimals; an
+		/// empty decimal separator, which the format can't hold, keeps the rule's.
 		/// </summary>
 		internal NumberFormatInfo CurrencyFormat
 		{
@@ -42,7 +42,8 @@ namespace MisaRo.Rules.Format.Number
 			{
 				NumberFormatInfo format = (NumberFormatInfo)m_CurrencyFormat.Clone();
 				format.CurrencySymbol = txtCurrencySymbol.Text;
-				format.CurrencyDecimalSeparator = lstCurrencyDecimalSeparator.Text;
+				if (0 < lstCurrencyDecimalSeparator.Text.Length)
+					format.CurrencyDecimalSeparator = lstCurrencyDecimalSeparator.Text;
 				format.CurrencyDecimalDigits = (int)txtCurrencyDecimals.Value;
 				format.CurrencyGroupSeparator = lstCurrencyGroupSeparator.Text;
 				return format;
