@@ -19,6 +19,7 @@ namespace DevExpress.XtraEditors
 			Appearance = new AppearanceObject();
 			Appearance.Changed += delegate { ApplyAppearance(); };
 			AutoSize = true;
+			BackColor = Color.Transparent;
 		}
 
 		public AppearanceObject Appearance { get; private set; }

@@ -115,19 +115,19 @@ namespace DevExpress.XtraEditors
 			}
 		}
 
-		protected override void OnPaint(PaintEventArgs e)
+		/// <summary>The caption bar is background, so transparent labels on it show it.</summary>
+		protected override void OnPaintBackground(PaintEventArgs e)
 		{
-			if (m_ShowCaption)
-			{
-				Rectangle caption = new Rectangle(0, 0, Width, CaptionHeight);
-				Color back = BackColor, dark = SystemColors.ControlDark;
-				using (SolidBrush brush = new SolidBrush(Color.FromArgb((4 * back.R + dark.R) / 5, (4 * back.G + dark.G) / 5, (4 * back.B + dark.B) / 5)))
-					e.Graphics.FillRectangle(brush, caption);
-				caption.Inflate(-5, 0);
-				TextRenderer.DrawText(e.Graphics, Text, Font, caption, Enabled ? ForeColor : SystemColors.GrayText,
-					TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
-			}
-			base.OnPaint(e);
+			base.OnPaintBackground(e);
+			if (!m_ShowCaption)
+				return;
+			Rectangle caption = new Rectangle(0, 0, Width, CaptionHeight);
+			Color back = BackColor, dark = SystemColors.ControlDark;
+			using (SolidBrush brush = new SolidBrush(Color.FromArgb((4 * back.R + dark.R) / 5, (4 * back.G + dark.G) / 5, (4 * back.B + dark.B) / 5)))
+				e.Graphics.FillRectangle(brush, caption);
+			caption.Inflate(-5, 0);
+			TextRenderer.DrawText(e.Graphics, Text, Font, caption, Enabled ? ForeColor : SystemColors.GrayText,
+				TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
 		}
 	}
 

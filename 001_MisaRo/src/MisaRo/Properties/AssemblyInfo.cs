@@ -9,3 +9,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyTitle("MisaRo")]
 [assembly: AssemblyProduct("MisaRo")]
 [assembly: ComVisible(false)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("MisaRo.Tests")]
