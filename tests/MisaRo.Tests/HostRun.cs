@@ -7,6 +7,9 @@ using System.Linq;
 using System.Text;
 using GALRANIA.Common;
 
+// The connector keeps one temporary folder a process and deletes it when a run ends: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MisaRo.Tests
 {
 	/// <summary>
@@ -110,6 +113,33 @@ namespace MisaRo.Tests
 		internal int PageCount(int document)
 		{
 			return Directory.GetFiles(Exported()[document], "*.tif").Length;
+		}
+
+		/// <summary>
+		/// An Export tab slot holding the downstream connector with its output folder, as its setup
+		/// stores it; the documents it exports are the folders of folder/batch.
+		/// </summary>
+		internal static Connector FolderConnector(string folder)
+		{
+			Guid id = new Guid("{9AC3FD0C-5753-42fc-907A-587948AC9585}");
+			MemoryStream settings = new MemoryStream();
+			BinaryWriter writer = new BinaryWriter(settings, Encoding.UTF8);
+			writer.Write(folder);
+			writer.Flush();
+			return new Connector(id, true, new Dictionary<Guid, byte[]> { { id, settings.ToArray() } }, new Dictionary<Guid, byte[]>());
+		}
+
+		/// <summary>
+		/// For tests that run the program's code in the test process: the runner loads MisaRo.dll
+		/// from a shadow copy, so its native stand-in (libwin32.so, named by MisaRo.dll.config)
+		/// is put beside that copy.
+		/// </summary>
+		internal static void InProcess()
+		{
+			string native = Path.Combine(Path.GetDirectoryName(typeof(TempDirectory).Assembly.Location), "libwin32.so");
+			if (!File.Exists(native))
+				try { File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwin32.so"), native); }
+				catch (IOException) { }
 		}
 
 		private static string FindOut()

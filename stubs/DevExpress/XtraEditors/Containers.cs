@@ -143,7 +143,7 @@ namespace DevExpress.XtraEditors
 		public int MinSize
 		{
 			get { return m_MinSize; }
-			set { m_MinSize = value; if (null != Parent) Parent.PerformLayout(); }
+			set { m_MinSize = value; if (Parent is SplitContainerControl) ((SplitContainerControl)Parent).LayoutPanels(); }
 		}
 	}
 
@@ -161,6 +161,7 @@ namespace DevExpress.XtraEditors
 		private int m_Position = 100;
 		private int m_Length;
 		private int m_DragOffset = -1;
+		private bool m_Scaling;
 
 		public SplitContainerControl()
 		{
@@ -180,25 +181,25 @@ namespace DevExpress.XtraEditors
 		public bool Horizontal
 		{
 			get { return m_Horizontal; }
-			set { m_Horizontal = value; m_Length = 0; PerformLayout(); }
+			set { m_Horizontal = value; m_Length = 0; LayoutPanels(); }
 		}
 
 		public SplitFixedPanel FixedPanel
 		{
 			get { return m_FixedPanel; }
-			set { m_FixedPanel = value; PerformLayout(); }
+			set { m_FixedPanel = value; LayoutPanels(); }
 		}
 
 		public SplitPanelVisibility PanelVisibility
 		{
 			get { return m_PanelVisibility; }
-			set { m_PanelVisibility = value; PerformLayout(); }
+			set { m_PanelVisibility = value; LayoutPanels(); }
 		}
 
 		public int SplitterPosition
 		{
 			get { return m_Position; }
-			set { m_Position = value; m_Length = Length; PerformLayout(); }
+			set { m_Position = value; m_Length = Length; LayoutPanels(); }
 		}
 
 		private int Length
@@ -218,17 +219,46 @@ namespace DevExpress.XtraEditors
 		private int Panel1Size()
 		{
 			int length = Length;
-			if (SplitFixedPanel.None == m_FixedPanel && 0 < m_Length && m_Length != length)
+			if (SplitFixedPanel.None == m_FixedPanel && 0 < m_Length && 0 < length && m_Length != length)
 				m_Position = (int)Math.Round((double)m_Position * length / m_Length);
-			m_Length = length;
+			if (0 < length)
+				m_Length = length;
 			int size = SplitFixedPanel.Panel2 == m_FixedPanel ? length - SplitterSize - m_Position : m_Position;
 			size = Math.Min(size, length - SplitterSize - Panel2.MinSize);
 			return Math.Max(0, Math.Max(size, Panel1.MinSize));
 		}
 
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			if (0 != (specified & (m_Horizontal ? BoundsSpecified.Width : BoundsSpecified.Height)))
+			{
+				m_Position = (int)Math.Round(m_Position * (m_Horizontal ? factor.Width : factor.Height));
+				m_Length = 0;
+			}
+			m_Scaling = true;   // The panels scale with their children; the layout after the scaling places them.
+			base.ScaleControl(factor, specified);
+			m_Scaling = false;
+		}
+
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
+			LayoutPanels();
+		}
+
+		/// <summary>
+		/// Sizes the panels at once, also while the layout is suspended (as the designer code has it),
+		/// so that the panels have their designed size when the designer sets their children's bounds.
+		/// </summary>
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			if (!m_Scaling)
+				LayoutPanels();
+			base.OnSizeChanged(e);
+		}
+
+		internal void LayoutPanels()
+		{
 			if (null == Panel1)
 				return;
 			Rectangle area = ClientRectangle;

@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraEditors forms: XtraForm, XtraUserControl, XtraScrollableControl and
 // XtraMessageBox, on the System.Windows.Forms classes they extend.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
@@ -10,6 +11,14 @@ namespace DevExpress.XtraEditors
 
 	public class XtraUserControl : UserControl
 	{
+		/// <summary>
+		/// In a form that scales, Mono scales only the location of a user control, leaving the size the
+		/// form's designer code gave it in the form's units; Windows scales that size too.
+		/// </summary>
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			base.ScaleControl(factor, BoundsSpecified.Location == specified ? BoundsSpecified.All : specified);
+		}
 	}
 
 	public class XtraScrollableControl : ScrollableControl

@@ -44,8 +44,19 @@ namespace DevExpress.XtraEditors
 			set
 			{
 				m_BorderStyle = value;
-				base.BorderStyle = BorderStyles.NoBorder == value ? System.Windows.Forms.BorderStyle.None
+				System.Windows.Forms.BorderStyle style = BorderStyles.NoBorder == value ? System.Windows.Forms.BorderStyle.None
 					: BorderStyles.Default == value ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle;
+				if (style == base.BorderStyle)
+					return;
+				// Under Mono a new border style recreates the native box, which loses the focus and the selection.
+				bool focused = Focused;
+				int start = SelectionStart, length = SelectionLength;
+				base.BorderStyle = style;
+				if (focused)
+				{
+					Focus();
+					Select(start, length);
+				}
 			}
 		}
 

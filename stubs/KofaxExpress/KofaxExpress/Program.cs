@@ -48,6 +48,8 @@ namespace KofaxExpress
 		[STAThread]
 		static int Main(string[] args)
 		{
+			// Mono's System.Data lacks the ODBC metadata resource that OdbcConnection.GetSchema reads.
+			AppDomain.CurrentDomain.ResourceResolve += (sender, e) => "System.Data.Odbc.OdbcMetaData.xml" == e.Name ? typeof(Program).Assembly : null;
 			if (2 > args.Length || ("setup" != args[0] && "release" != args[0]) || ("release" == args[0] && 3 > args.Length))
 			{
 				Console.Error.WriteLine("Usage: KofaxExpress.exe setup <jobFolder> [<batchFolder>] | release <jobFolder> <batchFolder>");
@@ -281,7 +283,7 @@ namespace KofaxExpress
 			m_Values = File.Exists(indexFile) ? Program.ReadIni(indexFile)[0].Value : new Dictionary<string, string>();
 			m_Pages = Directory.GetFiles(folder).Where(f => f.EndsWith(".tif", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".tiff", StringComparison.OrdinalIgnoreCase))
 				.OrderBy(f => f, StringComparer.Ordinal)
-				.Select((f, i) => new Page { Number = i + 1, SheetNumber = i + 1, CreationDateTime = File.GetCreationTime(f), OutputFileName = f, Properties = new Dictionary<string, string> { { "InputFileName", Path.GetFileName(f) } } })
+				.Select((f, i) => new Page { Number = i + 1, CreationDateTime = File.GetCreationTime(f), OutputFileName = f, Properties = new Dictionary<string, string> { { "InputFileName", Path.GetFileName(f) } } })
 				.ToList();
 		}
 
@@ -326,7 +328,8 @@ namespace KofaxExpress
 					else if (PixelFormat.Format8bppIndexed == image.PixelFormat && image.Palette.Entries.All(c => c.R == c.G && c.G == c.B)) { GrayscaleImagesCount++; }
 					else { ColorImagesCount++; }
 				}
-				TotalPagesCount++;
+				// Sheets are numbered through the whole batch.
+				page.SheetNumber = ++TotalPagesCount;
 			}
 		}
 

@@ -63,15 +63,18 @@ namespace PdfExporter
 		/// </summary>
 		public void Convert(IPage page, string outputFileName)
 		{
+			// The connector builds its paths with backslashes; tesseract gets them with this system's separator.
+			var inputFileName = page.OutputFileName.Replace('\\', Path.DirectorySeparatorChar);
+			outputFileName = outputFileName.Replace('\\', Path.DirectorySeparatorChar);
 			var outputBase = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(outputFileName)), Path.GetFileNameWithoutExtension(outputFileName) + "_" + Guid.NewGuid().ToString("N"));
-			var info = new ProcessStartInfo("tesseract", string.Format("\"{0}\" \"{1}\" -l {2} pdf", page.OutputFileName, outputBase, m_Languages)) { UseShellExecute = false, RedirectStandardError = true };
+			var info = new ProcessStartInfo("tesseract", string.Format("\"{0}\" \"{1}\" -l {2} pdf", inputFileName, outputBase, m_Languages)) { UseShellExecute = false, RedirectStandardError = true };
 			using (var tesseract = Process.Start(info))
 			{
 				var errors = tesseract.StandardError.ReadToEnd();
 				tesseract.WaitForExit();
 				if (0 != tesseract.ExitCode || !File.Exists(outputBase + ".pdf"))
 				{
-					throw new Exception(string.Format("The PDF of {0} could not be made: {1}", page.OutputFileName, errors.Trim()));
+					throw new Exception(string.Format("The PDF of {0} could not be made: {1}", inputFileName, errors.Trim()));
 				}
 			}
 			File.Delete(outputFileName);

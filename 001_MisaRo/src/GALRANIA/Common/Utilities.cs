@@ -573,7 +573,7 @@ namespace GALRANIA.Common
             IDbType sql = new OdbcDb();
             connectors.Add(sql.StringId, sql);
 
-            foreach (string dll in Directory.GetFiles(Application.StartupPath, "MisaRo_*.dll"))
+            foreach (string dll in new List<string>(Directory.GetFiles(Application.StartupPath, "MisaRo_*.dll")) { Path.Combine(Application.StartupPath, "CyviTra.dll") })
             {
                 try
                 {

@@ -34,14 +34,14 @@ namespace MisaRo.Dialog
             lblMessage.AutoSize = false;
             lblMessage.Location = new Point(12, 12);
             lblMessage.Name = "lblMessage";
-            lblMessage.Size = new Size(456, 64);
-            lblMessage.Text = "The last export of this batch failed, and the batch was saved as it was then exported.\r\n\r\n" +
-                "Export the saved batch again, validate it again before the export, or discard it and export the batch as it is now?";
+            lblMessage.Size = new Size(456, 80);
+            lblMessage.Text = "The last export of this batch failed; the batch was saved as it was exported.\r\n\r\n" +
+                "Export the saved batch, validate it again first, or discard it and export the batch as it is now?";
             // 
             // btnValidate
             // 
             btnValidate.DialogResult = DialogResult.OK;
-            btnValidate.Location = new Point(12, 88);
+            btnValidate.Location = new Point(12, 100);
             btnValidate.Name = "btnValidate";
             btnValidate.Size = new Size(146, 25);
             btnValidate.TabIndex = 1;
@@ -50,7 +50,7 @@ namespace MisaRo.Dialog
             // btnExport
             // 
             btnExport.DialogResult = DialogResult.Retry;
-            btnExport.Location = new Point(167, 88);
+            btnExport.Location = new Point(167, 100);
             btnExport.Name = "btnExport";
             btnExport.Size = new Size(146, 25);
             btnExport.TabIndex = 0;
@@ -59,7 +59,7 @@ namespace MisaRo.Dialog
             // btnDiscard
             // 
             btnDiscard.DialogResult = DialogResult.Ignore;
-            btnDiscard.Location = new Point(322, 88);
+            btnDiscard.Location = new Point(322, 100);
             btnDiscard.Name = "btnDiscard";
             btnDiscard.Size = new Size(146, 25);
             btnDiscard.TabIndex = 2;
@@ -68,7 +68,7 @@ namespace MisaRo.Dialog
             // RecoverBatchDialog
             // 
             AcceptButton = btnExport;
-            ClientSize = new Size(480, 125);
+            ClientSize = new Size(480, 137);
             Controls.Add(lblMessage);
             Controls.Add(btnValidate);
             Controls.Add(btnExport);

@@ -14,14 +14,23 @@ namespace MisaRo.Ocr
     {
         internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings)
         {
-            return OcrFile(tifFileName, resolution, settings, settings.TextBy, settings.OcrFormatter);
+            return OcrFile(tifFileName, resolution, settings, PlainText(settings.TextBy), settings.OcrFormatter);
         }
 
         internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings,
                                        out int minimumConfidence, out int minimumCharacterSize, out int maximumCharacterSize)
         {
             return OcrFile(tifFileName, resolution, settings, out minimumConfidence, out minimumCharacterSize,
-                           out maximumCharacterSize, settings.TextBy, settings.OcrFormatter, false);
+                           out maximumCharacterSize, PlainText(settings.TextBy), settings.OcrFormatter, false);
+        }
+
+        /// <summary>
+        /// The replace table holds its texts in the stored form of the replace text editor; the
+        /// recognised lines are searched for their plain text.
+        /// </summary>
+        private static MisaRo.Rules.Extract.TextBy[] PlainText(MisaRo.Rules.Extract.TextBy[] textBy)
+        {
+            return Array.ConvertAll(textBy, t => new MisaRo.Rules.Extract.TextBy(EvaluateSetFieldValue.Instance.Localize(t.Text), EvaluateSetFieldValue.Instance.Localize(t.By)));
         }
 
         internal static string[] OcrFile(string tifFileName, int resolution, TocrSettings settings,

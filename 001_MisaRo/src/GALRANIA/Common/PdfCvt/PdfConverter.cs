@@ -23,7 +23,7 @@ namespace GALRANIA.Common.PdfCvt
 			File.WriteAllLines(parameterFile, parms.ToArray());
 			System.Diagnostics.Process cvt = new System.Diagnostics.Process();
 			cvt.StartInfo.FileName = Path.Combine(Application.StartupPath, "MisaRo_Ex2.exe");
-			cvt.StartInfo.Arguments = parameterFile;
+			cvt.StartInfo.Arguments = "\"" + parameterFile + "\"";
 			cvt.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
 			cvt.Start();
 			// Blocks until the helper exits.

@@ -52,8 +52,7 @@ namespace MisaRo.Rules.Validate
 
 		private readonly ComboBoxEdit lstIndexField, lstView, lstLevel, lstSticky, lstZone, lstZoneAlignment, lstZoom;
 		private readonly TextEdit txtLabel, txtDescription, txtStartValue;
-		private readonly CheckEdit chkSaveStartValue, chkOcr, chkRequired, chkAlwaysCheck;
-		protected readonly CheckEdit chkOnlyFirstDocument;
+		private readonly CheckEdit chkSaveStartValue, chkOcr, chkRequired, chkAlwaysCheck, chkOnlyFirstDocument;
 		private readonly SpinEdit txtPage, txtFontSize;
 		private readonly SimpleButton btnOcr, btnTestOcr, btnGoToDocument;
 		private readonly GroupControl grpDisplay;
@@ -64,7 +63,11 @@ namespace MisaRo.Rules.Validate
 		private readonly LabelControl txtDocumentNumber, txtPageNumber;
 		private readonly SimpleButton[] m_DocumentButtons, m_PageButtons;
 
-		protected VRuleSetupDialog(string ruleName, string jobName, string batchName, string exportId, ICbDocument[] documents, int currentDocument, string[] indexFieldNames, string[] freeIndexFieldNames)
+		/// <summary>
+		/// Without firstDocument the dialog doesn't offer the "First document only" check, for a
+		/// rule whose Setup keeps its own value.
+		/// </summary>
+		protected VRuleSetupDialog(string ruleName, string jobName, string batchName, string exportId, ICbDocument[] documents, int currentDocument, string[] indexFieldNames, string[] freeIndexFieldNames, bool firstDocument = true)
 		{
 			m_JobName = jobName;
 			m_BatchName = batchName;
@@ -82,14 +85,12 @@ namespace MisaRo.Rules.Validate
 			Panel pnlImage = new Panel { Dock = DockStyle.Fill };
 			imgPage = new DrawSelection { Dock = DockStyle.Fill, ScrollWheelStep = 2 };
 			imgPage.RectangleChanged += RectangleChanged;
-			Panel pnlNavigation = new Panel { Dock = DockStyle.Top, Height = 32 };
-			int x = 4;
-			m_DocumentButtons = NavigationButtons(pnlNavigation, "Document:", ref x, out txtDocumentNumber, delegate(int i) { SetDocument(new int[] { 0, m_DocumentIndex - 1, m_DocumentIndex + 1, m_Document.Length - 1 }[i]); });
-			btnGoToDocument = new SimpleButton { Text = "Go To", Location = new Point(x, 4), Size = new Size(50, 23), Enabled = 0 < m_Document.Length };
+			Panel pnlNavigation = new Panel { Dock = DockStyle.Top, Height = 58 };
+			m_DocumentButtons = NavigationButtons(pnlNavigation, "Document:", 4, out txtDocumentNumber, delegate(int i) { SetDocument(new int[] { 0, m_DocumentIndex - 1, m_DocumentIndex + 1, m_Document.Length - 1 }[i]); });
+			btnGoToDocument = new SimpleButton { Text = "Go To", Location = new Point(312, 4), Size = new Size(50, 23), Enabled = 0 < m_Document.Length };
 			btnGoToDocument.Click += btnGoToDocument_Click;
 			pnlNavigation.Controls.Add(btnGoToDocument);
-			x += 70;
-			m_PageButtons = NavigationButtons(pnlNavigation, "Page:", ref x, out txtPageNumber, delegate(int i) { SetPage(new int[] { 0, m_PageIndex - 1, m_PageIndex + 1, m_Document[m_DocumentIndex].PageCount - 1 }[i]); });
+			m_PageButtons = NavigationButtons(pnlNavigation, "Page:", 31, out txtPageNumber, delegate(int i) { SetPage(new int[] { 0, m_PageIndex - 1, m_PageIndex + 1, m_Document[m_DocumentIndex].PageCount - 1 }[i]); });
 			pnlImage.Controls.Add(imgPage);
 			pnlImage.Controls.Add(pnlNavigation);
 
@@ -150,7 +151,7 @@ namespace MisaRo.Rules.Validate
 			chkRequired.CheckedChanged += EnableControls;
 			chkAlwaysCheck = AddCheck("Always check", false);
 			chkAlwaysCheck.CheckedChanged += EnableControls;
-			chkOnlyFirstDocument = AddCheck("First document only", false);
+			chkOnlyFirstDocument = firstDocument ? AddCheck("First document only", false) : new CheckEdit();
 			EnableControls(null, EventArgs.Empty);
 
 			Load += VRuleSetupDialog_Load;
@@ -429,29 +430,29 @@ namespace MisaRo.Rules.Validate
 
 		#region Page
 
-		private SimpleButton[] NavigationButtons(Panel panel, string caption, ref int x, out LabelControl number, Action<int> click)
+		/// <summary>A row of First, Prev., the number, Next and Last; click gets the button's index.</summary>
+		private SimpleButton[] NavigationButtons(Panel panel, string caption, int y, out LabelControl number, Action<int> click)
 		{
-			panel.Controls.Add(new LabelControl { Text = caption, Location = new Point(x, 8) });
-			x += 62;
+			panel.Controls.Add(new LabelControl { Text = caption, Location = new Point(4, y + 4) });
 			List<SimpleButton> buttons = new List<SimpleButton>();
 			number = new LabelControl { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Size = new Size(70, 23) };
+			int x = 66;
 			foreach (string text in new string[] { "First", "Prev.", null, "Next", "Last" })
 			{
 				if (null == text)
 				{
-					number.Location = new Point(x, 4);
+					number.Location = new Point(x, y);
 					panel.Controls.Add(number);
 					x += 72;
 					continue;
 				}
-				SimpleButton button = new SimpleButton { Text = text, Location = new Point(x, 4), Size = new Size(40, 23), Enabled = false };
+				SimpleButton button = new SimpleButton { Text = text, Location = new Point(x, y), Size = new Size(40, 23), Enabled = false };
 				int index = buttons.Count;
 				button.Click += delegate { click(index); };
 				panel.Controls.Add(button);
 				buttons.Add(button);
 				x += 42;
 			}
-			x += 4;
 			return buttons.ToArray();
 		}
 

@@ -33,8 +33,6 @@ namespace MisaRo.Rules.Validate
 		private readonly ValidatedDocument[] m_Documents;
 		/// <summary>Per document and rule: the operator confirmed the value.</summary>
 		private readonly bool[][] m_CheckStatus;
-		/// <summary>Per document and field: the value was taken over from the document before.</summary>
-		private readonly bool[][] m_IsSticky;
 		/// <summary>What the first document takes over: start values, or the values saved by the last batch.</summary>
 		private readonly string[] m_StartValues;
 		private readonly bool m_ValidateFailedBatch;
@@ -90,12 +88,10 @@ namespace MisaRo.Rules.Validate
 
 			m_Documents = new ValidatedDocument[batch.DocumentCount];
 			m_CheckStatus = new bool[m_Documents.Length][];
-			m_IsSticky = new bool[m_Documents.Length][];
 			for (int d = 0; d < m_Documents.Length; d++)
 			{
 				m_Documents[d] = new ValidatedDocument(batch.GetDocument(batch.FirstDocumentNumber + d), d + 1);
 				m_CheckStatus[d] = new bool[rules.Length];
-				m_IsSticky[d] = new bool[m_Labels.Length];
 				lstDocuments.Items.Add(string.Empty);
 			}
 			m_StartValues = StartValues();
@@ -147,7 +143,8 @@ namespace MisaRo.Rules.Validate
 			if (preProcess)
 			{
 				string[] lastValues = 0 < d ? m_Documents[d - 1].Values : m_StartValues;
-				bool[] lastIsSticky = 0 < d ? m_IsSticky[d - 1] : new bool[m_Labels.Length];
+				// A value taken over from the document before is counted on again (Increment).
+				bool[] lastIsSticky = new bool[m_Labels.Length];
 				for (int r = 0; r < m_Rules.Length; r++)
 				{
 					if (0 <= m_FieldIndex[r]) Apply(d, m_Rules[r].PreProcess(document, m_FieldIndex[r], document.Values, lastValues, lastIsSticky));
@@ -176,7 +173,6 @@ namespace MisaRo.Rules.Validate
 			for (int i = 0; null != values && i < values.Length && i < target.Length; i++)
 			{
 				if (null == values[i] || values[i] == target[i]) continue;
-				m_IsSticky[d][i] = string.IsNullOrEmpty(target[i]);
 				target[i] = values[i];
 			}
 		}
@@ -583,23 +579,23 @@ namespace MisaRo.Rules.Validate
 			// 
 			btnPreviousDocument.Location = new Point(8, 8);
 			btnPreviousDocument.Name = "btnPreviousDocument";
-			btnPreviousDocument.Size = new Size(110, 25);
+			btnPreviousDocument.Size = new Size(120, 25);
 			btnPreviousDocument.TabStop = false;
-			btnPreviousDocument.Text = "&Previous document";
+			btnPreviousDocument.Text = "&Previous";
 			btnPreviousDocument.Click += btnPreviousDocument_Click;
 			// 
 			// btnNextDocument
 			// 
-			btnNextDocument.Location = new Point(122, 8);
+			btnNextDocument.Location = new Point(132, 8);
 			btnNextDocument.Name = "btnNextDocument";
-			btnNextDocument.Size = new Size(110, 25);
+			btnNextDocument.Size = new Size(120, 25);
 			btnNextDocument.TabStop = false;
-			btnNextDocument.Text = "&Next document";
+			btnNextDocument.Text = "&Next";
 			btnNextDocument.Click += btnNextDocument_Click;
 			// 
 			// btnPreviousPage
 			// 
-			btnPreviousPage.Location = new Point(246, 8);
+			btnPreviousPage.Location = new Point(264, 8);
 			btnPreviousPage.Name = "btnPreviousPage";
 			btnPreviousPage.Size = new Size(30, 25);
 			btnPreviousPage.TabStop = false;
@@ -609,12 +605,12 @@ namespace MisaRo.Rules.Validate
 			// lblPage
 			// 
 			lblPage.AutoSize = true;
-			lblPage.Location = new Point(282, 14);
+			lblPage.Location = new Point(300, 14);
 			lblPage.Name = "lblPage";
 			// 
 			// btnNextPage
 			// 
-			btnNextPage.Location = new Point(362, 8);
+			btnNextPage.Location = new Point(380, 8);
 			btnNextPage.Name = "btnNextPage";
 			btnNextPage.Size = new Size(30, 25);
 			btnNextPage.TabStop = false;
@@ -626,9 +622,9 @@ namespace MisaRo.Rules.Validate
 			lblError.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			lblError.AutoSize = false;
 			lblError.ForeColor = Color.Red;
-			lblError.Location = new Point(404, 4);
+			lblError.Location = new Point(422, 4);
 			lblError.Name = "lblError";
-			lblError.Size = new Size(476, 34);
+			lblError.Size = new Size(458, 34);
 			// 
 			// btnOK
 			// 

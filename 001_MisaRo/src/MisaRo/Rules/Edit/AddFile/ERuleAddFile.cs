@@ -278,7 +278,7 @@ namespace MisaRo.Rules.Edit.AddFile
 			string result = TempDirectory.NewShortFileName(".tif");
 			GALRANIA.Common.Tiff tiff = String.Compare(Path.GetExtension(imageFileName), ".tif", StringComparison.CurrentCultureIgnoreCase) == 0
 				? new Tiff(imageFileName)
-				: Tiff.FromImage(new System.Drawing.Bitmap(imageFileName));
+				: Tiff.FromImage(new System.Drawing.Bitmap(File.OpenRead(imageFileName)));
 			tiff.Save(result);
 			tiff.DisposeBitmap();
 			return result;

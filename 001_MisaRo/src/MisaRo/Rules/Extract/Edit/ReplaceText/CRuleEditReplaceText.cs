@@ -403,7 +403,7 @@ namespace MisaRo.Rules.Extract.Edit.ReplaceText {
         /// and reject tests first, then shifted by the line selection.
         /// </summary>
         private List<int> FilterMaskOrWords( string[] sourceValues ) {
-            m_Comparison = CaseSensitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase;
+            m_Comparison = SelectLines.CaseSensitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase;
 
             List<int> filterMask = new List<int>();
             for( int i = 0; i < sourceValues.Length; i++ ) {
@@ -411,7 +411,7 @@ namespace MisaRo.Rules.Extract.Edit.ReplaceText {
                 List<int> wordSeparators = ExtractUtilities.WordSeparators( value );
                 // Word separators always reach the mask test; the word test gets null when
                 // WholeWord is off, meaning any substring hit counts.
-                List<int> wordSeparatorsOrNull = WholeWord ? wordSeparators : null;
+                List<int> wordSeparatorsOrNull = SelectLines.WholeWord ? wordSeparators : null;
                 // A line qualifies if it passes the accept mask or the accept words and fails both
                 // reject tests; with neither accept test set, every line is accepted.
                 if( AcceptedMask( value, wordSeparators ) || AcceptedWords( value, wordSeparatorsOrNull ) ) {
@@ -489,7 +489,7 @@ namespace MisaRo.Rules.Extract.Edit.ReplaceText {
 
         bool Contains( string line, string mask, int minimumLength, CustomCharacterMask customCharacterMask, List<int> wordSeparators ) {
             ExpandedMask maskValidator = new ExpandedMask( mask );
-            if( !WholeWord ) {
+            if( !SelectLines.WholeWord ) {
 
                 // A mask at line.SubString(0), or at each word start, is accepted.
                 for( int i = 0; i <= line.Length - minimumLength; i++ ) {

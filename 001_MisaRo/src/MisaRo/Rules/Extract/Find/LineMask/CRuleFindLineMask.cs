@@ -790,7 +790,7 @@ namespace MisaRo.Rules.Extract.Find.LineMask
 						if ((word.Length >= minimumLength) && wordSeparators.Contains(start + limit))
 						{
 							bool found = true;
-							for (int x = start + 1; x < wordSeparators.Count; x++)
+							for (int x = w + 1; x < wordSeparators.Count; x++)
 							{
 								int separator = wordSeparators[x];
 								// A space inside the matched run makes the match fail unless the

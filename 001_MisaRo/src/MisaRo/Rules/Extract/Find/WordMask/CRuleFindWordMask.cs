@@ -973,7 +973,7 @@ namespace MisaRo.Rules.Extract.Find.WordMask
                                 // expects a separator. Otherwise the candidate is refused and the
                                 // next word start is tried.
                                 bool foundSeparator = true;
-                                for (int word = wordStart + 1; word < wordSeparators.Count; ++word)
+                                for (int word = wordSeparators.IndexOf(wordStart) + 1; word < wordSeparators.Count; ++word)
                                 {
                                     int sep = wordSeparators[word];
                                     if (wordStart >= sep || sep >= (wordStart + UnexpandedLength - 1) || ' ' != line[sep] || expanded.IsSeparator(sep - wordStart))

@@ -790,7 +790,7 @@ namespace MisaRo.Rules.Validate.Field.Database
 			Connect();
 			// The range lookup type is only offered when the connected database allows it.
 			// Otherwise the type is forced back to position 0 so a range lookup cannot be saved.
-			lblLookupType.Enabled  =  tipLookupType.Enabled = lstLookupType.Enabled  = m_Db.AllowFindRange();
+			lblLookupType.Enabled  =  tipLookupType.Enabled = lstLookupType.Enabled  = m_Connected && m_Db.AllowFindRange();
 			if (!lstLookupType.Enabled)
 			{
 				lstLookupType.SelectedIndex = 0;

@@ -12,6 +12,7 @@ namespace MisaRo.Rules.Validate.Field.Date
 	/// Setup of the date rule: the shared field, zone and OCR settings, the blank checks and the
 	/// cursor, the date mask with its minimum length, and the earliest and latest date: today, no
 	/// limit, this year's first or last day or another field's date, plus or minus some days.
+	/// VRuleDate.Setup keeps the rule's own FirstDocument, so that check isn't offered.
 	/// </summary>
 	internal class VRuleDateSetupDialog : VRuleSetupDialog
 	{
@@ -20,12 +21,10 @@ namespace MisaRo.Rules.Validate.Field.Date
 		private readonly ComboBoxEdit lstMinimum, lstMinimumPlus, lstMaximum, lstMaximumPlus;
 
 		public VRuleDateSetupDialog(IList<IExporter> exporters, string jobName, string batchName, string exportId, ICbDocument[] documents, int currentDocument, string[] indexFieldNames, string[] freeIndexFieldNames, VRuleDate rule)
-			: base(rule.Name, jobName, batchName, exportId, documents, currentDocument, indexFieldNames, freeIndexFieldNames)
+			: base(rule.Name, jobName, batchName, exportId, documents, currentDocument, indexFieldNames, freeIndexFieldNames, false)
 		{
 			SetRule(rule.IndexFieldName, rule.Label, rule.Description, rule.PageIndex, rule.SelectionType, rule.ClipCm, rule.ImageSizeCm, rule.Alignment, rule.View, rule.Ocr, rule.OcrSettings,
 				rule.AlwaysCheck, rule.FirstDocument, rule.Required, rule.BatchLevel, rule.Sticky, rule.CheckSticky, rule.StickyStartValue, rule.StickySave, rule.ZoomType, rule.FontSize);
-			// VRuleDate.Setup keeps the rule's own FirstDocument, so it isn't offered here.
-			chkOnlyFirstDocument.Visible = false;
 			AddEntryRows(rule.CheckBlank, rule.CheckNotBlank, rule.CursorInfo);
 			txtMask = AddText("Date mask:", EvaluateDateInputFormat.Instance.Localize(rule.Mask), 200);
 			EvaluateDateInputFormat.Instance.UpdateMenu(AddMenu(AddBeside(new SimpleButton { Text = "..." }, 60)), delegate(object sender, ItemClickEventArgs e) { EvaluateText.UpdateText(txtMask, e.Item); });

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using MisaRo.Rules.Validate;
+using MisaRo.Rules.Validate.Field.Database;
+using MisaRo.Rules.Validate.Field.Database.Odbc;
+using MisaRo.Rules.Validate.Field.Database.Odbc.Formatter;
+using MisaRoLib;
+using Xunit;
+
+namespace MisaRo.Tests
+{
+	/// <summary>
+	/// The ODBC database type against the local PostgreSQL that stubs/servers/postgres/setup.sh
+	/// prepares (DSN MisaRoCustomers, user misaro, password misaro); .ci/run runs that script before
+	/// the tests.
+	/// </summary>
+	public class OdbcTests
+	{
+		[Fact]
+		public void ReleaseLooksUpKnownCustomersAndReportsAnUnknownOne()
+		{
+			VRuleDatabase rule = new VRuleDatabase
+			{
+				IndexFieldName = "Customer", Label = "Customer", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
+				Table = new TableName("customers", "public.customers", "public", true), LookupField = "number",
+				FilterTable = true, FilterField = new[] { "country" }, FilterType = new[] { 0 }, FilterValue = new[] { "<IndexValue1>" },
+				IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } }
+			};
+			MetaToolSettings settings = HostRun.Settings();
+			settings.ValidateRules = new IValidateRule[] { rule };
+			settings.ValidateExportInvalidBatches = true;
+			settings.InvalidErrorField = "Error";
+			HostRun run = new HostRun("Country", "Customer", "Name", "City", "Error")
+				.Document(new[] { "AU", "1001", "", "", "" }, "Invoice 1")
+				.Document(new[] { "AU", "1009", "", "", "" }, "Invoice 2")
+				.Document(new[] { "AU", "2001", "", "", "" }, "Invoice 3")	// a customer in NZ
+				.Release(settings);
+
+			Assert.True(0 == run.ExitCode, run.Output);
+			Assert.Equal(new[] { "Abbott Hardware", "Sydney", "" }, new[] { run.Index(0)["Name"], run.Index(0)["City"], run.Index(0)["Error"] });
+			Assert.Equal("Customer: No matching record found in the database.", run.Index(1)["Error"]);
+			Assert.Equal(new[] { "", "Customer: No matching record found in the database." }, new[] { run.Index(2)["Name"], run.Index(2)["Error"] });
+		}
+
+		[Fact]
+		public void AWrongPasswordGivesTheDriversMessage()
+		{
+			List<object> connections = new List<object>();
+			Exception ex = Assert.ThrowsAny<Exception>(() => new OdbcDb().Connect("", "MisaRoCustomers", "misaro", "wrong", 30, ref connections));
+			Assert.Contains("password authentication failed for user \"misaro\"", ex.Message);
+		}
+
+		[Theory]
+		[InlineData(0, "UPPER(country) = 'D''U'")]
+		[InlineData(1, "UPPER(country) LIKE 'D''U%'")]
+		public void FormatterFiltersByType(int filterType, string condition)
+		{
+			Field name = new Field("name", typeof(string), "varchar", 40, false);
+			Field country = new Field("country", typeof(string), "varchar", 2, false);
+			string sql = new OdbcGenericSqlFormatter().FindString(new SqlFormat(BracketFormat.None, CaseFormat.Upper, QualifyFormat.OrderByTable, TerminatorFormat.None, CountFormat.Limit),
+				new TableName("customers", "public.customers", "public", true), true, new[] { country, name, name }, new[] { filterType, 0, 0 }, new[] { "d'u", "", "" },
+				name, null, "ab", 2, new[] { name, country });
+
+			Assert.Equal("SELECT name,country FROM customers WHERE (" + condition + ") AND (UPPER(name) LIKE 'AB%') ORDER BY customers.name LIMIT 2", sql);
+		}
+	}
+}
