@@ -93,7 +93,8 @@ namespace MisaRo.Tests
 				var lines = connector.FindMaxi(table, true, new[] { city }, new[] { 0 }, new[] { "perth" }, customer, null, "Acme", fields, false).Lines;
 				Assert.Equal(new[] { "Acme Retail", "C1002", "0" }, lines.Single());
 				Assert.Equal(2, connector.FindMultiple(table, false, null, new int[0], null, customer, null, "", fields, false).Lines.Length);
-				Assert.Equal(3, connector.FindAll(table, fields, false).Lines.Length);
+				// The rule's preload asks for a field twice when it is both the lookup field and mapped.
+				Assert.Equal(3, connector.FindAll(table, fields.Concat(fields).ToArray(), false).Lines.Length);
 			}
 		}
 

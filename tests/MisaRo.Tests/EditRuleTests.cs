@@ -28,7 +28,6 @@ namespace MisaRo.Tests
 		public EditRuleTests()
 		{
 			Directory.CreateDirectory(m_Folder);
-			HostRun.InProcess();
 			TempDirectory.Open("EditRuleTests", 759999999);
 		}
 
@@ -70,7 +69,7 @@ namespace MisaRo.Tests
 			Exception missing = Record.Exception(() => new ERuleAddFile(perDocument, 300, false, ERuleAddFile.ErrorMode.Abort, 0).Batch("Test", "Job", batch, null));
 			Assert.Contains("Two.png", missing?.Message);
 			// Selection 1: the first document only.
-			result = new ERuleAddFile(perDocument.Replace("<IndexValue1>", "\"One\""), 300, false, ERuleAddFile.ErrorMode.Abort, 1).Batch("Test", "Job", batch, null);
+			result = new ERuleAddFile("\"" + m_Folder + "/One.png\"", 300, false, ERuleAddFile.ErrorMode.Abort, 1).Batch("Test", "Job", batch, null);
 			Assert.Equal(new[] { 2, 1 }, new[] { result.GetDocument(1).PageCount, result.GetDocument(2).PageCount });
 		}
 
@@ -114,6 +113,8 @@ namespace MisaRo.Tests
 			using (new Operator(typeof(ClipEditorDialog), editor => Click(editor, "btnOK_Click"), DialogResult.OK))
 				result = new ERuleClipEditor(0, 2, false).Batch("Test", "EditRuleTests", batch, null);
 			Assert.Equal(new[] { 2, 2 }, new[] { result.GetDocument(1).PageCount, result.GetDocument(2).PageCount });
+			// A document the operator didn't look at takes the default clip, 7 x 2.54 cm.
+			Assert.Equal(new Size(551, 200), new Tiff(result.GetDocument(2).GetPage(2).OutputFileName).Bitmap.Size);
 
 			Exception cancelled;
 			using (new Operator(typeof(ClipEditorDialog), editor => editor.DialogResult = DialogResult.Cancel, DialogResult.Yes))

@@ -5,6 +5,7 @@ using GALRANIA.Common;
 using MisaRo.Rules.Extract;
 using MisaRo.Rules.Extract.Extract.AdvancedBarcode;
 using MisaRo.Rules.Extract.Extract.AdvancedOcr;
+using MisaRo.Rules.Extract.Extract.Ocr;
 using MisaRoLib;
 using Xunit;
 using ZXing;
@@ -12,8 +13,8 @@ using ZXing;
 namespace MisaRo.Tests
 {
 	/// <summary>
-	/// The zone rules on their engines (Ocr/Tocr.cs on the OCR engine, Barcode/Softek.cs on the
-	/// barcode reader), through the host's release.
+	/// The zone rules on their engines (Ocr/Tocr.cs on the OCR engine, the host's PDF exporter and
+	/// MisaRo_Ext.exe, Barcode/Softek.cs on the barcode reader), through the host's release.
 	/// </summary>
 	public class EngineTests
 	{
@@ -30,6 +31,20 @@ namespace MisaRo.Tests
 			Assert.True(0 == run.ExitCode, run.Output);
 			Assert.Equal("Invoice 12345", run.Index(0)["Text"]);
 			Assert.Equal("No. 12345", run.Index(0)["Number"]);
+		}
+
+		[Fact]
+		public void OcrExtraLanguagesAppendsTheZonesTextFromThePdf()
+		{
+			var rule = new CRuleExtractOcr { IndexFieldName = "Text", SelectionCm = new RectangleF(1f, 1.5f, 5f, 2f) };
+			rule.OcrLanguages = new System.Collections.Generic.List<string> { "ENGLISH" };
+			MetaToolSettings settings = HostRun.Settings();
+			settings.ExtractRules = new IExtractRule[] { rule };
+			settings.LineSeparator = "|";
+			HostRun run = new HostRun("Text").Document(new[] { "old" }, "Invoice 12345                    Total 99").Release(settings);
+
+			Assert.True(0 == run.ExitCode, run.Output);
+			Assert.Equal("old|Invoice 12345", run.Index(0)["Text"]);
 		}
 
 		[Fact]

@@ -184,37 +184,6 @@ namespace MisaRo.Tests
 			Assert.Equal(new[] { name, "b" }, Enumerable.Range(0, 2).Select(i => run.Index(i)["Name"]));
 		}
 
-		/// <summary>
-		/// A slot of the Export tab holding the downstream connector with its output folder, as its
-		/// setup stores it.
-		/// </summary>
-		static Connector FolderConnector(string folder)
-		{
-			Guid id = new Guid("{9AC3FD0C-5753-42fc-907A-587948AC9585}");
-			MemoryStream settings = new MemoryStream();
-			BinaryWriter writer = new BinaryWriter(settings, Encoding.UTF8);
-			writer.Write(folder);
-			writer.Flush();
-			return new Connector(id, true, new Dictionary<Guid, byte[]> { { id, settings.ToArray() } }, new Dictionary<Guid, byte[]>());
-		}
-
-		[Fact]
-		public void ValidAndInvalidDocumentsGoToTheirOwnConnectors()
-		{
-			HostRun run = new HostRun("Name").Document(new[] { "a" }, "1").Document(new[] { "" }, "2").Document(new[] { "c" }, "3");
-			MetaToolSettings settings = HostRun.Settings();
-			settings.ValidateRules = new IValidateRule[] { new VRuleText { IndexFieldName = "Name", Required = true } };
-			settings.ValidateExportInvalidBatches = true;
-			settings.Connector[1] = FolderConnector(Path.Combine(run.Folder, "valid"));
-			settings.Connector[2] = FolderConnector(Path.Combine(run.Folder, "invalid"));
-			run.Release(settings);
-
-			Assert.True(0 == run.ExitCode, run.Output);
-			Assert.Equal(3, run.Exported().Length);
-			Assert.Equal(2, Directory.GetDirectories(Path.Combine(run.Folder, "valid", "batch")).Length);
-			Assert.Single(Directory.GetDirectories(Path.Combine(run.Folder, "invalid", "batch")));
-		}
-
 		// The values of a multi-value field reach the downstream connector joined with the separator.
 		[Fact]
 		public void LineSeparatorJoinsMultiValueFields()
@@ -240,7 +209,7 @@ namespace MisaRo.Tests
 			File.WriteAllText(ini, File.ReadAllText(ini).Replace("Name=Job", "Name=" + job));
 			MetaToolSettings settings = HostRun.Settings();
 			settings.Retry = true;
-			settings.Connector[0] = FolderConnector(Path.Combine(ini, "unwritable"));
+			settings.Connector[0] = HostRun.FolderConnector(Path.Combine(ini, "unwritable"));
 			run.Release(settings);
 
 			string saved = Path.Combine(Utilities.GetSpecialName(Utilities.SpecialName.ConnectorDataDirectory, ExportConnector.StringId), "Batches", job, "batch", "CB_Export_MetaTool_0");

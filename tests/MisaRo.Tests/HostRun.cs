@@ -129,19 +129,6 @@ namespace MisaRo.Tests
 			return new Connector(id, true, new Dictionary<Guid, byte[]> { { id, settings.ToArray() } }, new Dictionary<Guid, byte[]>());
 		}
 
-		/// <summary>
-		/// For tests that run the program's code in the test process: the runner loads MisaRo.dll
-		/// from a shadow copy, so its native stand-in (libwin32.so, named by MisaRo.dll.config)
-		/// is put beside that copy.
-		/// </summary>
-		internal static void InProcess()
-		{
-			string native = Path.Combine(Path.GetDirectoryName(typeof(TempDirectory).Assembly.Location), "libwin32.so");
-			if (!File.Exists(native))
-				try { File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwin32.so"), native); }
-				catch (IOException) { }
-		}
-
 		private static string FindOut()
 		{
 			for (string dir = AppDomain.CurrentDomain.BaseDirectory; null != dir; dir = Path.GetDirectoryName(dir))

@@ -72,7 +72,6 @@ namespace MisaRo.Tests
 		[Fact]
 		public void CopyAndPasteKeepTheWholeSettingsWithARuleOfEveryType()
 		{
-			HostRun.InProcess();
 			MetaToolSettings settings = EveryRule();
 			Utilities.ToClipboard(settings);
 			MetaToolSettings pasted = (MetaToolSettings)Utilities.FromClipboard(new MetaToolSettings());
@@ -107,7 +106,6 @@ namespace MisaRo.Tests
 		[Fact]
 		public void PasteTakesOnlyWhatWasCopiedAsItsKind()
 		{
-			HostRun.InProcess();
 			Utilities.ToClipboard("Some text");
 			Assert.Null(Utilities.FromClipboard(new MetaToolSettings()));
 			// A mark detection zone's copied selection pastes as a selection, not as the settings.

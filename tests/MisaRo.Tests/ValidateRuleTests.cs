@@ -74,7 +74,6 @@ namespace MisaRo.Tests
 
 		static ValidationDialog Validate(ICbBatch batch, bool validateFailedBatch, params IValidateRule[] rules)
 		{
-			HostRun.InProcess();
 			string[] labels = Enumerable.Range(0, batch.IndexFieldCount).Select(i => batch.GetIndexField(i).Label).ToArray();
 			List<object> shared = new List<object>();
 			foreach (IValidateRule rule in rules)

@@ -18,11 +18,23 @@ namespace DevExpress.XtraEditors
 		private readonly RepositoryItemComboBox m_Properties = new RepositoryItemComboBox();
 		private bool m_Filling;
 		private object m_LastValue;
+		private string m_Text;
 
 		public ComboBoxEdit()
 		{
 			DropDownStyle = ComboBoxStyle.DropDown;
 			m_Properties.Changed += delegate { ApplyProperties(); };
+		}
+
+		/// <summary>With the text editor disabled, a text that is no item yet is kept, and selects its item once there is one.</summary>
+		public override string Text
+		{
+			get { return null != m_Text && 0 > SelectedIndex ? m_Text : base.Text; }
+			set
+			{
+				base.Text = value;
+				m_Text = ComboBoxStyle.DropDownList == DropDownStyle && 0 > SelectedIndex && !string.IsNullOrEmpty(value) ? value : null;
+			}
 		}
 
 		public event EventHandler EditValueChanged;
@@ -66,7 +78,7 @@ namespace DevExpress.XtraEditors
 			int index = null == selected ? -1 : Items.IndexOf(selected);
 			if (0 <= index)
 				SelectedIndex = index;
-			else if (ComboBoxStyle.DropDown == DropDownStyle)
+			else
 				Text = text;
 			EndUpdate();
 			m_Filling = false;

@@ -348,7 +348,7 @@ namespace SoapServer
 			XElement where = query == null ? null : query.Descendants().FirstOrDefault(e => e.Name.LocalName == "Where");
 			XElement viewFields = Program.Child(operation, "viewFields");
 			List<string> names = viewFields == null ? new List<string>()
-				: viewFields.Descendants().Where(e => e.Name.LocalName == "FieldRef").Select(e => (string)e.Attribute("Name")).ToList();
+				: viewFields.Descendants().Where(e => e.Name.LocalName == "FieldRef").Select(e => (string)e.Attribute("Name")).Distinct().ToList();
 			if (names.Count == 0)
 				names = list.Element("Fields").Elements().Select(f => (string)f.Attribute("Name")).ToList();
 			int rowLimit;
