@@ -6,8 +6,8 @@ using DevExpress.XtraEditors;
 namespace MisaRo.Dialog
 {
 	/// <summary>
-	/// Asks for the number of the document to show; the caller reads the 1-based DocumentNumber
-	/// after OK.
+	/// Asks for the number of the document (or, for GoToPageDialog, the page) to show; the caller
+	/// reads the 1-based number after OK.
 	/// </summary>
 	internal class GoToDocumentDialog : XtraForm
 	{
@@ -18,10 +18,15 @@ namespace MisaRo.Dialog
 
 		internal int DocumentNumber { get { return (int)txtDocument.Value; } }
 
-		internal GoToDocumentDialog(int documentCount)
+		internal GoToDocumentDialog(int documentCount) : this("Document", documentCount)
+		{
+		}
+
+		protected GoToDocumentDialog(string item, int documentCount)
 		{
 			InitializeComponent();
-			lblDocument.Text = string.Format("Document number (1 - {0}):", documentCount);
+			Text = "Go To " + item;
+			lblDocument.Text = string.Format("{0} number (1 - {1}):", item, documentCount);
 			txtDocument.Properties.MinValue = 1;
 			txtDocument.Properties.MaxValue = Math.Max(1, documentCount);
 			txtDocument.Value = 1;
@@ -50,7 +55,6 @@ namespace MisaRo.Dialog
 			ShowIcon = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			Text = "Go To Document";
 			Shown += GoToDocumentDialog_Shown;
 			ResumeLayout(false);
 			PerformLayout();
