@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using MisaRo.Rules.Validate;
 using MisaRo.Rules.Validate.Field.Database;
 using MisaRo.Rules.Validate.Field.Database.Odbc;
@@ -16,6 +19,12 @@ namespace MisaRo.Tests
 	/// </summary>
 	public class OdbcTests
 	{
+		static OdbcTests()
+		{
+			// As the host stand-in does, for the lookups made in this process.
+			AppDomain.CurrentDomain.ResourceResolve += (sender, e) => "System.Data.Odbc.OdbcMetaData.xml" == e.Name ? typeof(OdbcTests).Assembly : null;
+		}
+
 		[Fact]
 		public void ReleaseLooksUpKnownCustomersAndReportsAnUnknownOne()
 		{
@@ -40,6 +49,53 @@ namespace MisaRo.Tests
 			Assert.Equal(new[] { "Abbott Hardware", "Sydney", "" }, new[] { run.Index(0)["Name"], run.Index(0)["City"], run.Index(0)["Error"] });
 			Assert.Equal("Customer: No matching record found in the database.", run.Index(1)["Error"]);
 			Assert.Equal(new[] { "", "Customer: No matching record found in the database." }, new[] { run.Index(2)["Name"], run.Index(2)["Error"] });
+		}
+
+		// The operator corrects the refused number and clicks Export without Enter.
+		[Fact]
+		public void ExportFillsTheMappedFieldsOfTheCorrectedCurrentDocument()
+		{
+			VRuleDatabase rule = new VRuleDatabase
+			{
+				IndexFieldName = "Customer", Label = "Customer", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
+				Table = new TableName("customers", "public.customers", "public", true), LookupField = "number",
+				IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } }
+			};
+			using (ValidationDialog dialog = ValidateRuleTests.Validate(new DocumentBatch(new[] { "Customer", "Name", "City" }, new[] { "1009", "", "" }), false, rule))
+			{
+				dialog.Show();
+				Application.DoEvents();
+				rule.Text = "1003";
+				typeof(ValidationDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				ICbDocument document = dialog.Batch.GetDocument(1);
+				Assert.Equal(new[] { "1003", "Castle Print", "Brisbane" }, new[] { 0, 1, 2 }.Select(document.GetIndexDataValue));
+			}
+		}
+
+		// An "is equal to" filter on the number column: the lookup value is a name.
+		[Fact]
+		public void AnExactFilterOnANumberColumnFindsTheRowOfThatNumber()
+		{
+			VRuleDatabase rule = new VRuleDatabase
+			{
+				IndexFieldName = "Name", Label = "Name", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
+				Table = new TableName("customers", "public.customers", "public", true), LookupField = "name",
+				FilterTable = true, FilterField = new[] { "number" }, FilterType = new[] { 0 }, FilterValue = new[] { "<IndexValue1>" }
+			};
+			MetaToolSettings settings = HostRun.Settings();
+			settings.ValidateRules = new IValidateRule[] { rule };
+			settings.ValidateExportInvalidBatches = true;
+			settings.InvalidErrorField = "Error";
+			HostRun run = new HostRun("Number", "Name", "Error")
+				.Document(new[] { "1003", "Castle Print", "" }, "Invoice 1")
+				.Document(new[] { "2001", "Fairview Farms", "" }, "Invoice 2")
+				.Document(new[] { "1003", "Abbott Hardware", "" }, "Invoice 3")
+				.Release(settings);
+
+			Assert.True(0 == run.ExitCode, run.Output);
+			Assert.Equal(new[] { "", "", "Name: No matching record found in the database." }, new[] { run.Index(0)["Error"], run.Index(1)["Error"], run.Index(2)["Error"] });
 		}
 
 		[Fact]

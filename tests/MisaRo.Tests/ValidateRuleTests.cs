@@ -72,7 +72,7 @@ namespace MisaRo.Tests
 			Assert.Equal("", run.Index(0)["Error"]);
 		}
 
-		static ValidationDialog Validate(ICbBatch batch, bool validateFailedBatch, params IValidateRule[] rules)
+		internal static ValidationDialog Validate(ICbBatch batch, bool validateFailedBatch, params IValidateRule[] rules)
 		{
 			string[] labels = Enumerable.Range(0, batch.IndexFieldCount).Select(i => batch.GetIndexField(i).Label).ToArray();
 			List<object> shared = new List<object>();
@@ -180,6 +180,23 @@ namespace MisaRo.Tests
 			VRuleMultiLine rule = new VRuleMultiLine { MinimumLineCount = 2, MaximumLineCount = 3, CheckIfNotMaxiLineCount = true, TextType = new TextTypeBsn() };
 			rule.IsValid(null, Document(1, value), 0, value, new[] { value }, checkStatus);
 			Assert.Equal(error, rule.ErrorText);
+		}
+
+		// The screen shows a field's state again on every change; a valid and an invalid value keep their lines.
+		[Theory]
+		[InlineData("111222333\n123456782")]
+		[InlineData("111222333\n123456789")]
+		public void MultiLineValueKeepsItsLinesWhenShownAgain(string value)
+		{
+			VRuleMultiLine rule = new VRuleMultiLine { MinimumLineCount = 2, MaximumLineCount = 3, TextType = new TextTypeBsn() };
+			ICbDocument document = Document(1, value);
+			using (rule.CreateControl("Batch", () => document, 0))
+			{
+				rule.Text = value;
+				for (int i = 0; i < 3; i++)
+					rule.ShowValidity(null, document, 0, new[] { rule.Text });
+				Assert.Equal(value, rule.Text);
+			}
 		}
 
 		// Check boxes take one or two options; a radio choice one option (required by default).

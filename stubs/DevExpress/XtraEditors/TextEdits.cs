@@ -48,10 +48,12 @@ namespace DevExpress.XtraEditors
 					: BorderStyles.Default == value ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle;
 				if (style == base.BorderStyle)
 					return;
-				// Under Mono a new border style recreates the native box, which loses the focus and the selection.
+				// Under Mono a new border style recreates the native box, which loses the focus and the selection
+				// and comes on top of its siblings.
 				bool focused = Focused;
 				int start = SelectionStart, length = SelectionLength;
 				base.BorderStyle = style;
+				UpdateZOrder();
 				if (focused)
 				{
 					Focus();

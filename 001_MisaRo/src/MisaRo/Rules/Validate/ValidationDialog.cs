@@ -434,10 +434,7 @@ namespace MisaRo.Rules.Validate
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			if (0 <= m_DocumentIndex) LeaveDocument();
-			for (int d = 0; d < m_Documents.Length; d++)
-			{
-				if (d != m_DocumentIndex) Check(d, true);
-			}
+			for (int d = 0; d < m_Documents.Length; d++) Check(d, true);
 			int invalid = Array.FindIndex(m_Documents, document => !document.Valid);
 			if (0 <= invalid && !m_ExportInvalidBatches)
 			{

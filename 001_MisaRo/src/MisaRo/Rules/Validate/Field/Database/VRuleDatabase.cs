@@ -2177,9 +2177,9 @@ namespace MisaRo.Rules.Validate.Field.Database {
 				XtraMessageBox.Show(ex.Message, Name);
 			}
 			string[][] lines = rows.ToArray();
-			// Rows are re-sorted on the filter fields after filtering, so the preloaded and
+			// Rows are re-sorted on the lookup value after filtering, so the preloaded and
 			// filtered list keeps the same order as the database results.
-			Odbc.OdbcConnector.Sort(lines, m_FilterFld);
+			Odbc.OdbcConnector.Sort(lines, new[] { m_LookupFld });
 			return new Records(records.Fields, lines);
 
 		}

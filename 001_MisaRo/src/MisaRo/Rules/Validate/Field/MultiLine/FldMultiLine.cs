@@ -115,7 +115,7 @@ namespace MisaRo.Rules.Validate.Field.MultiLine {
                 // swap and restored after it.
                 SPoint pt;
                 SendMessage(txtRich.Handle, EM_GETSCROLLPOS, IntPtr.Zero, out pt);
-                txtRich.Rtf = rtb2.Rtf;
+                txtRich.Rtf = WithoutLastPar(rtb2.Rtf);
                 txtRich.SelectionStart = selectionStart;
                 txtRich.SelectionLength = selectionLength;
                 SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);
@@ -123,6 +123,14 @@ namespace MisaRo.Rules.Validate.Field.MultiLine {
             txtValue.BorderStyle = Validity.Valid == validity
                     ? DevExpress.XtraEditors.Controls.BorderStyles.Default
                     : DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+        }
+
+        /// <summary>
+        /// Rtf ends the last line with \par too; Mono's RichTextBox reads that back as one more
+        /// empty line, so the value would grow by a line on each check.
+        /// </summary>
+        private static string WithoutLastPar(string rtf) {
+            return rtf.Remove(rtf.LastIndexOf(@"\par"), 4);
         }
 
         private void txtValue_Enter(object sender, EventArgs e) {
@@ -193,7 +201,7 @@ namespace MisaRo.Rules.Validate.Field.MultiLine {
 
                         SPoint pt;
                         SendMessage(txtRich.Handle, EM_GETSCROLLPOS, IntPtr.Zero, out pt);
-                        txtRich.Rtf = rtb2.Rtf;
+                        txtRich.Rtf = WithoutLastPar(rtb2.Rtf);
                         txtRich.SelectionStart = selectionStart;
                         txtRich.SelectionLength = selectionLength;
                         SendMessage(txtRich.Handle, EM_SETSCROLLPOS, IntPtr.Zero, out pt);

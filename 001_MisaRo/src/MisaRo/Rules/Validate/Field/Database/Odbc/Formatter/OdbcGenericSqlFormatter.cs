@@ -350,7 +350,7 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
                     // 12,5 becomes 12.5. Text that is not a number throws FormatException.
                     value = Convert.ToDecimal(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture); ;        // Using decimal. Rules already caught Boolean and maybe too high
                     // Comma to period
-                    return string.Format("{0} = {1} ", EscapeName(field.Name), EscapeValue(field, value, true));
+                    return string.Format("{0} = {1} ", EscapeName(field.Name), value);
                 case "System.Byte":
                 case "System.Int16":
                 case "System.Int32":
@@ -360,12 +360,11 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
                 case "System.UInt64":
                     // A value beyond the Int64 range throws OverflowException.
                     value = Convert.ToInt64(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture); ; // Find, not upload, already caught too high
-                    return string.Format("{0} = {1} ", EscapeName(field.Name), EscapeValue(field, value, true));
+                    return string.Format("{0} = {1} ", EscapeName(field.Name), value);
                 default:
-                    // EscapeValue only accepts strings, so the DateTime, number and Boolean
-                    // branches above that call it throw here.
+                    // EscapeValue only accepts strings, so the DateTime branch above throws there.
                     throw new Exception(
-                        string.Format("{0} Formatter does not handle field type {1}", Description(), field.DataType));
+                        string.Format("{0} Formatter does not handle field type {1}", Description()[0], field.DataType));
             }
         }
 
@@ -424,7 +423,7 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
                     return StartsNumber(field, value, false);
                 default:
                     throw new Exception(
-                        string.Format("{0} Formatter does not handle field type {1}", Description(), field.DataType));
+                        string.Format("{0} Formatter does not handle field type {1}", Description()[0], field.DataType));
             }
         }
 
@@ -570,7 +569,7 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
                     return Quote(equal ? value : Like(value));
                 default:
                     throw new Exception(
-                        string.Format("{0} Formatter does not handle field type {1}", Description(), field.DataType));
+                        string.Format("{0} Formatter does not handle field type {1}", Description()[0], field.DataType));
             }
         }
 
