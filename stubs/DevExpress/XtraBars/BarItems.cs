@@ -1,6 +1,7 @@
 // Stands in for the DevExpress bar items (DevExpress.XtraBars: BarItem, BarBaseButtonItem,
 // BarButtonItem, BarCheckItem, BarSubItem, BarEditItem). Each item shows as ToolStrip items, one a
-// link, that follow its caption, glyph, state and visibility and report clicks back to it.
+// link, that follow its caption, glyph, paint style, state and visibility and report clicks back
+// to it.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,6 +20,7 @@ namespace DevExpress.XtraBars
 		private bool m_Enabled = true;
 		private BarItemVisibility m_Visibility;
 		private BarItemLinkAlignment m_Alignment;
+		private BarItemPaintStyle m_PaintStyle;
 
 		public BarItem()
 		{
@@ -74,6 +76,12 @@ namespace DevExpress.XtraBars
 		{
 			get { return m_Alignment; }
 			set { m_Alignment = value; Sync(); }
+		}
+
+		public BarItemPaintStyle PaintStyle
+		{
+			get { return m_PaintStyle; }
+			set { m_PaintStyle = value; Sync(); }
 		}
 
 		/// <summary>Raises ItemClick as a click on the item would.</summary>
@@ -141,7 +149,8 @@ namespace DevExpress.XtraBars
 			view.Alignment = BarItemLinkAlignment.Right == m_Alignment ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
 			if (!((BarItemLink)view.Tag).IsLinkInMenu)
 			{
-				view.DisplayStyle = null == view.Image ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
+				view.DisplayStyle = null == view.Image || BarItemPaintStyle.Caption == m_PaintStyle ? ToolStripItemDisplayStyle.Text
+					: BarItemPaintStyle.CaptionGlyph == m_PaintStyle ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
 				view.ToolTipText = null == SuperTip ? m_Caption : SuperTip.ToString();
 			}
 			if (view is ToolStripMenuItem)

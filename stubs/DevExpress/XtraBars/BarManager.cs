@@ -34,6 +34,15 @@ namespace DevExpress.XtraBars
 		Right
 	}
 
+	/// <summary>On a bar, Standard shows the glyph alone (the caption if there is none).</summary>
+	public enum BarItemPaintStyle
+	{
+		Standard,
+		Caption,
+		CaptionInMenu,
+		CaptionGlyph
+	}
+
 	[Flags]
 	public enum BarLinkUserDefines
 	{
