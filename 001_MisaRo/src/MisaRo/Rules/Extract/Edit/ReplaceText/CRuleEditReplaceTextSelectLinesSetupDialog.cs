@@ -149,7 +149,9 @@ namespace MisaRo.Rules.Extract.Edit.ReplaceText {
 		}
 
 		private void CRuleEditReplaceTextSelectLinesSetupDialog_Resize( object sender, EventArgs e ) {
-			ResizeWords();
+			// A form that scales to its font is resized in InitializeComponent, before the
+			// constructor has measured m_Widths; Load lays the words out then.
+			if (0 < m_Widths[4]) ResizeWords();
 		}
 
 		private void ResizeWords() {
