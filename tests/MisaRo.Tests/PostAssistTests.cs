@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Jaltavio.Norvabex.RegisteredLettersSDK;
 using MisaRoLib;
 using MisaRo_PostAssist;
 using Xunit;
@@ -18,7 +17,7 @@ namespace MisaRo.Tests
 	/// <summary>
 	/// The PostAssist plug-in against the local Norvabex server (stubs/servers/norvabex, its data
 	/// in norvabex.json): each test starts the server on a free loopback port, points the SDK
-	/// settings at it and activates a fresh database, as SdkContext.Activate does.
+	/// settings at it and activates a fresh database with the PostAssist setup stand-in (stubs/PostAssist).
 	/// </summary>
 	public class PostAssistTests : IDisposable
 	{
@@ -49,9 +48,8 @@ namespace MisaRo.Tests
 				settings[resource + "Uri"] = string.Format("http://127.0.0.1:{0}/{1}/", port, resource);
 			}
 
-			folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"DorreNia\Express\ExportConnectors", "PostAssist", "Databases", database);
-			Directory.CreateDirectory(folder);
-			new SdkContext(folder).Activate(new Guid("5c1d7e0a-3f5b-4c61-9a0e-7d2b8f4e6a13"));
+			folder = PostAssistSetup.Program.DatabaseFolder(database);
+			Assert.Equal(0, PostAssistSetup.Program.Main(new[] { database, "5c1d7e0a-3f5b-4c61-9a0e-7d2b8f4e6a13" }));
 		}
 
 		public void Dispose()
