@@ -25,16 +25,25 @@ namespace MisaRo.Tests
 			AppDomain.CurrentDomain.ResourceResolve += (sender, e) => "System.Data.Odbc.OdbcMetaData.xml" == e.Name ? typeof(OdbcTests).Assembly : null;
 		}
 
+		/// <summary>A Database Lookup of the index field in the customers table of the local database.</summary>
+		static VRuleDatabase Customers(string indexField, string lookupField)
+		{
+			return new VRuleDatabase
+			{
+				IndexFieldName = indexField, Label = indexField, Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
+				Table = new TableName("customers", "public.customers", "public", true), LookupField = lookupField
+			};
+		}
+
 		[Fact]
 		public void ReleaseLooksUpKnownCustomersAndReportsAnUnknownOne()
 		{
-			VRuleDatabase rule = new VRuleDatabase
-			{
-				IndexFieldName = "Customer", Label = "Customer", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
-				Table = new TableName("customers", "public.customers", "public", true), LookupField = "number",
-				FilterTable = true, FilterField = new[] { "country" }, FilterType = new[] { 0 }, FilterValue = new[] { "<IndexValue1>" },
-				IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } }
-			};
+			VRuleDatabase rule = Customers("Customer", "number");
+			rule.FilterTable = true;
+			rule.FilterField = new[] { "country" };
+			rule.FilterType = new[] { 0 };
+			rule.FilterValue = new[] { "<IndexValue1>" };
+			rule.IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } };
 			MetaToolSettings settings = HostRun.Settings();
 			settings.ValidateRules = new IValidateRule[] { rule };
 			settings.ValidateExportInvalidBatches = true;
@@ -55,12 +64,8 @@ namespace MisaRo.Tests
 		[Fact]
 		public void ExportFillsTheMappedFieldsOfTheCorrectedCurrentDocument()
 		{
-			VRuleDatabase rule = new VRuleDatabase
-			{
-				IndexFieldName = "Customer", Label = "Customer", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
-				Table = new TableName("customers", "public.customers", "public", true), LookupField = "number",
-				IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } }
-			};
+			VRuleDatabase rule = Customers("Customer", "number");
+			rule.IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } };
 			using (ValidationDialog dialog = ValidateRuleTests.Validate(new DocumentBatch(new[] { "Customer", "Name", "City" }, new[] { "1009", "", "" }), false, rule))
 			{
 				dialog.Show();
@@ -78,12 +83,11 @@ namespace MisaRo.Tests
 		[Fact]
 		public void AnExactFilterOnANumberColumnFindsTheRowOfThatNumber()
 		{
-			VRuleDatabase rule = new VRuleDatabase
-			{
-				IndexFieldName = "Name", Label = "Name", Dsn = "MisaRoCustomers", UserName = "misaro", Password = "misaro",
-				Table = new TableName("customers", "public.customers", "public", true), LookupField = "name",
-				FilterTable = true, FilterField = new[] { "number" }, FilterType = new[] { 0 }, FilterValue = new[] { "<IndexValue1>" }
-			};
+			VRuleDatabase rule = Customers("Name", "name");
+			rule.FilterTable = true;
+			rule.FilterField = new[] { "number" };
+			rule.FilterType = new[] { 0 };
+			rule.FilterValue = new[] { "<IndexValue1>" };
 			MetaToolSettings settings = HostRun.Settings();
 			settings.ValidateRules = new IValidateRule[] { rule };
 			settings.ValidateExportInvalidBatches = true;
