@@ -127,10 +127,17 @@ namespace MisaRo.Tests
 		{
 			ICbBatch batch = Batch("One", "Two");
 			ICbBatch result;
-			using (new Operator(typeof(ImageEditorDialog), editor => { Click(editor, "btnRotateRight_Click"); Click(editor, "btnExport_Click"); }, DialogResult.Yes))
+			using (new Operator(typeof(ImageEditorDialog), editor =>
+			{
+				Click(editor, "btnRotateRight_Click");
+				// A selection that fits only the rotated page, cropped with the Edit group's button.
+				editor.GetType().GetMethod("SetPage", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(Rectangle) }, null).Invoke(editor, new object[] { 0, new Rectangle(100, 100, 2000, 1000) });
+				Click(editor, "btnCrop_Click");
+				Click(editor, "btnExport_Click");
+			}, DialogResult.Yes))
 				result = new ERuleImageEditor().Batch("Test", "Job", batch, null);
-			Size rotated = new Tiff(result.GetDocument(1).GetPage(1).OutputFileName).Bitmap.Size;
-			Assert.Equal(new Size(2339, 1654), rotated);
+			Size cropped = new Tiff(result.GetDocument(1).GetPage(1).OutputFileName).Bitmap.Size;
+			Assert.Equal(new Size(2000, 1000), cropped);
 
 			Exception cancelled;
 			using (new Operator(typeof(ImageEditorDialog), editor => editor.DialogResult = DialogResult.Cancel, DialogResult.Yes))

@@ -458,7 +458,8 @@ namespace MisaRo.Rules.Edit.ImageEditor
                     }
                     else if( ! ClearSelection() )
                     {
-						Close();
+						// Setting the result closes the modal form, with Cancel, so the discard question is asked.
+						DialogResult = DialogResult.Cancel;
                     }
                     break;
 				case Keys.Back:                 // Undo edits, back to last application
@@ -1512,7 +1513,7 @@ namespace MisaRo.Rules.Edit.ImageEditor
 
 		private void btnCrop_Click(object sender, EventArgs e)
 		{
-            Crop( new Rectangle() );
+            Crop( imgPage.GetSelection() );
 		}
 
         private void Crop( Rectangle selection )
@@ -1535,12 +1536,12 @@ namespace MisaRo.Rules.Edit.ImageEditor
 
 		private void btnEraseInside_Click(object sender, EventArgs e)
 		{
-            Blank( new Rectangle(), true );		
+            Blank( imgPage.GetSelection(), true );		
 		}
 
 		private void btnEraseOutside_Click(object sender, EventArgs e)
 		{
-            Blank( new Rectangle(), false );		
+            Blank( imgPage.GetSelection(), false );		
 		}
 
         private void Blank( Rectangle selection, bool inside )
