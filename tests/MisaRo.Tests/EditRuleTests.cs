@@ -130,8 +130,11 @@ namespace MisaRo.Tests
 			using (new Operator(typeof(ImageEditorDialog), editor =>
 			{
 				Click(editor, "btnRotateRight_Click");
-				// A selection that fits only the rotated page, cropped with the Edit group's button.
+				// A selection that fits only the rotated page, erased with the Edit group's button.
 				editor.GetType().GetMethod("SetPage", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(Rectangle) }, null).Invoke(editor, new object[] { 0, new Rectangle(100, 100, 2000, 1000) });
+				Click(editor, "btnEraseInside_Click");
+				// One Undo takes the erase back and leaves its selection pending, to crop to.
+				Click(editor, "btnUndo_Click");
 				Click(editor, "btnCrop_Click");
 				Click(editor, "btnExport_Click");
 			}, DialogResult.Yes))

@@ -1553,9 +1553,10 @@ namespace MisaRo.Rules.Edit.ImageEditor
 				{
 					document.BlankSelection( m_PageIndex, selection, inside, imgPage.ColorMode == BitmapExt.ColorMode.BlackWhite ? m_BlankColorBw : m_BlankColorColor );
 					SelectAction( inside ? barRadEraseInside : barRadEraseOutside );
-					// The page is reloaded from its file after blanking, and the undo state is
-					// refreshed.
+					// The page is reloaded from its file after blanking, which clears the selection,
+					// so Apply is disabled before the undo state is refreshed.
 					imgPage.ReloadImage( CurrentDocument().GetPageFileName( m_PageIndex + 1 ) );
+					btnApply.Enabled = false;
 					RefreshUndo();
 				}
 			}
