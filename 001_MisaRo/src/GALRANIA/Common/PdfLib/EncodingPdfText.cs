@@ -12,11 +12,11 @@ namespace GALRANIA.Common.PdfLib
             byte[] data = Encoding.ASCII.GetBytes(text);
             if (text != Encoding.ASCII.GetString(data))
             {
-                byte[] buf = Encoding.Unicode.GetBytes(text);
+                byte[] buf = Encoding.BigEndianUnicode.GetBytes(text);
                 data = new byte[buf.Length + 2];
-                // Bytes 0xFF 0xFE lead the buffer, followed by little-endian UTF-16 code units.
-                data[1] = 254;
-                data[0] = 255;
+                // Bytes 0xFE 0xFF lead the buffer, followed by big-endian UTF-16 code units.
+                data[0] = 254;
+                data[1] = 255;
                 Array.Copy(buf, 0, data, 2, buf.Length);
             }
 
