@@ -73,19 +73,22 @@ namespace GALRANIA.Common
         /// </summary>
         internal static void Close()
         {
-            // Unlike Open, this does not take the lock, so the decrement can race with a
+            // Like Open, this takes the lock, so the decrement cannot race with a
             // concurrent Open or Close.
-            if (!string.IsNullOrEmpty(m_Path))
+            lock (NewInstanceLock)
             {
-                // Each Open must be paired with exactly one Close; an extra Close deletes the
-                // directory while others still use it.
-                if (--m_Clients == 0)
+                if (!string.IsNullOrEmpty(m_Path))
                 {
-                    Utilities.DeleteDirectory(m_Path);
-                    m_Path = string.Empty;
-                    m_ShortPath = string.Empty;
-                    // Reset so the next first Open starts a fresh counter.
-                    m_FileNumber = 0;
+                    // Each Open must be paired with exactly one Close; an extra Close deletes the
+                    // directory while others still use it.
+                    if (--m_Clients == 0)
+                    {
+                        Utilities.DeleteDirectory(m_Path);
+                        m_Path = string.Empty;
+                        m_ShortPath = string.Empty;
+                        // Reset so the next first Open starts a fresh counter.
+                        m_FileNumber = 0;
+                    }
                 }
             }
         }
