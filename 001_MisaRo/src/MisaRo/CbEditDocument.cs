@@ -228,6 +228,7 @@ namespace MisaRo
         }
       }
       if (pageIndex == m_ClipPage) m_ClipPage = -1;
+      else if (pageIndex < m_ClipPage) m_ClipPage--;
       m_Page = page;
     }
 
