@@ -1484,10 +1484,9 @@ namespace MisaRo.Controls
                                 {
                                     ApplyRules(document, docuPageIndex, ExtractRules, ref info);
                                     // A page counts as a stop when the separator field got a
-                                    // value, when Express documents are kept, or when it is the
-                                    // first page of a document. So the first page of every
-                                    // document always ends the search.
-                                    if (!string.IsNullOrEmpty(info[separatorIndex].AllValues(Separator))  || m_KeepExpressDocuments || 0 == docuPageIndex)
+                                    // value, or when Express documents are kept and it is the
+                                    // first page of its document.
+                                    if (!string.IsNullOrEmpty(info[separatorIndex].AllValues(Separator)) || (m_KeepExpressDocuments && 0 == docuPageIndex))
                                     {
                                         // The document is selected before the page because
                                         // SetDocument resets the view through SetRulePage. SetPage
