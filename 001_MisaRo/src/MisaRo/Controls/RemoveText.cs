@@ -38,7 +38,7 @@ namespace MisaRo.Controls
         public int Lines
         {
             get { return m_Line.Length; }
-            set { UpdateLines(value); }
+            set { UpdateLines(value); ResizeLines(); }
         }
         /// <summary>
         /// One array per row: [0] label, [1] text box, [2] Setup button. Handlers index these
