@@ -633,7 +633,7 @@ namespace MisaRo.Dialog
 
 		private void AddVRule(MisaRo.Rules.Validate.IValidateRule rule)
 		{
-			if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch.Name, m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames()))
+			if (rule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch != null ? m_Batch.Name : "", m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames()))
 				InsertNewVRule(rule);
 		}
 
@@ -747,7 +747,7 @@ namespace MisaRo.Dialog
 			if (null != lstVRules.FocusedNode)
 			{ 
 				MisaRo.Rules.Validate.IValidateRule valRule = lstVRules.FocusedNode[colVRule] as MisaRo.Rules.Validate.IValidateRule;
-				if (null != valRule && valRule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch.Name, m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames(valRule.IndexFieldName)))
+				if (null != valRule && valRule.Setup(m_SetupStart, m_Exporters, m_JobName, m_Batch != null ? m_Batch.Name : "", m_ExportId, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames.ToArray(), ValidateIndexFieldNames(valRule.IndexFieldName)))
 					UpdateVRule(valRule);
 			}
 		}
@@ -888,7 +888,7 @@ namespace MisaRo.Dialog
 		{
 			// The rule is added only when its setup dialog returns true, so a cancelled setup
 			// leaves the list unchanged.
-			if (rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Add, m_JobName, m_Batch.Name, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
+			if (rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.Add, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
 				InsertNewFRule(rule);
 		}
 
