@@ -157,7 +157,7 @@ namespace MisaRo.Dialog
                 IFormatRule f_Rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
                 // The row is refreshed only when Setup returns true. A cancelled edit leaves the
                 // shown values as they were.
-                if (f_Rule != null && f_Rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.User, m_JobName, m_Batch.Name, m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
+                if (f_Rule != null && f_Rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.User, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
                 {
                     UpdateFRule(f_Rule);
                 }
