@@ -289,6 +289,8 @@ namespace MisaRo.Ocr
                                             }
 
                                             char c = enc.GetChars(new[] { (byte)(tr.Item[i].OCRCha) })[0];
+                                            int previousHeightMin = characterHeightMin;
+                                            int previousHeightMax = characterHeightMax;
 
                                             if (settings.FontSize || setCharacterSize)
                                             {
@@ -340,12 +342,13 @@ namespace MisaRo.Ocr
                                                 // * (1 / 2.54) = 118 pixels.
                                                 if (0 < horizontalMarker && settings.DetectLongSpaces && longSpaceLength <= tr.Item[i].XPos - horizontalMarker)
                                                 {
-                                                    NewLine(settings, position, horizontalMarker, itemText.ToString(), paragraphs, fontSizeMin, fontSizeMax, characterHeightMin, characterHeightMax, setCharacterSize, ref minimumCharacterSizeValueFound, ref maximumCharacterSizeValueFound, replace, formatter, useDefault);
+                                                    NewLine(settings, position, horizontalMarker, itemText.ToString(), paragraphs, fontSizeMin, fontSizeMax, previousHeightMin, previousHeightMax, setCharacterSize, ref minimumCharacterSizeValueFound, ref maximumCharacterSizeValueFound, replace, formatter, useDefault);
                                                     position = new Point((int)tr.Item[i].XPos, -(tr.Item[i].YPos + tr.Item[i].YDim));
                                                     horizontalMarker = 0;
                                                     itemText = new StringBuilder();
-                                                    characterHeightMin = 65535;
-                                                    characterHeightMax = 0;
+                                                    bool counted = (settings.FontSize || setCharacterSize) && Char.IsLetterOrDigit(c);
+                                                    characterHeightMin = counted ? tr.Item[i].YDim : 65535;
+                                                    characterHeightMax = counted ? tr.Item[i].YDim : 0;
                                                 }
                                                 itemText.Append(c);
                                                 horizontalMarker = tr.Item[i].XPos + tr.Item[i].XDim;
