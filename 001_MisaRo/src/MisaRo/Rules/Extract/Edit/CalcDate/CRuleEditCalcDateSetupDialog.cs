@@ -81,7 +81,7 @@ namespace MisaRo.Rules.Extract.Edit.CalcDate
             //
             // Output Format drop-down menu
             //
-            EvaluateDateInputFormat.Instance.UpdateMenu(popupMenuDateOutputFormat, popupMenuDateOutputFormat_ItemClick, m_IndexFieldNames);
+            EvaluateDateOutputFormat.Instance.UpdateMenu(popupMenuDateOutputFormat, popupMenuDateOutputFormat_ItemClick, m_IndexFieldNames);
             //
             // Initialize controls
             //
