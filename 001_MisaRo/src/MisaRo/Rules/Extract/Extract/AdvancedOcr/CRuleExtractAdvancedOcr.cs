@@ -548,6 +548,11 @@ namespace MisaRo.Rules.Extract.Extract.AdvancedOcr
                         break;
                 }
 
+                if (!apply)
+                {
+                    return;
+                }
+
                 if (apply)
                 {
                     // Chg3.2.37 End
