@@ -943,7 +943,7 @@ namespace MisaRo.Rules.Extract.Extract.AdvancedOcr
         {
             // The condition dialog receives the input file name of the current document's first
             // page.
-            using (var dialog = new ConditionSetupDialog(m_JobName, m_BatchName, OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+            using (var dialog = new ConditionSetupDialog(m_JobName, m_BatchName, 0 <= m_DocumentIndex ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty, Condition, m_IndexFieldNames))
             {
                 dialog.ConditionField = ConditionField;
                 dialog.ConditionSetup = ConditionSetup;
