@@ -532,6 +532,8 @@ namespace MisaRo.Rules.Extract.Extract.MarkDetection
                 Alignment = Alignment,
                 Brightness = Brightness,
                 DropOut = DropOut,
+                HorizontalThickness = HorizontalThickness,
+                VerticalThickness = VerticalThickness,
                 BlackLevel = BlackLevel,
                 ValueIfBlack = ValueIfBlack,
                 ValueIfWhite = ValueIfWhite
@@ -871,9 +873,10 @@ namespace MisaRo.Rules.Extract.Extract.MarkDetection
 
         private void btnConditionSetup_Click(object sender, EventArgs e)
         {
-            // This needs a selected document, because it reads m_Document[m_DocumentIndex].
+            // With no selected document, the original file name is passed as an empty string.
             using (var d = new AdvancedOcr.ConditionSetupDialog(m_JobName, m_BatchName,
-                OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+                0 <= m_DocumentIndex ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty,
+                Condition, m_IndexFieldNames))
             {
                 d.ConditionField = ConditionField;
                 d.ConditionSetup = ConditionSetup;
