@@ -541,6 +541,11 @@ namespace MisaRo.Rules.Extract.Extract.Ocr
 
         private void Test()
         {
+            if (0 > m_DocumentIndex)
+            {
+                return;
+            }
+
             // The test writes into a private single-field set labelled "Text", so the rule's real
             // target field is not touched.
             var indexInfo = new IndexInfo[] { new IndexInfo("Text", string.Empty) };
@@ -716,7 +721,7 @@ namespace MisaRo.Rules.Extract.Extract.Ocr
 
         private void btnConditionSetup_Click(object sender, EventArgs e)
         {
-            using (MisaRo.Rules.Extract.Extract.AdvancedOcr.ConditionSetupDialog dialog = new MisaRo.Rules.Extract.Extract.AdvancedOcr.ConditionSetupDialog(m_JobName, m_BatchName, OriginalFileName(m_Document[m_DocumentIndex]), Condition, m_IndexFieldNames))
+            using (MisaRo.Rules.Extract.Extract.AdvancedOcr.ConditionSetupDialog dialog = new MisaRo.Rules.Extract.Extract.AdvancedOcr.ConditionSetupDialog(m_JobName, m_BatchName, (0 <= m_DocumentIndex) ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty, Condition, m_IndexFieldNames))
             {
                 dialog.ConditionField = ConditionField;
                 dialog.ConditionSetup = ConditionSetup;
