@@ -78,7 +78,7 @@ namespace MisaRo.Rules.Extract.Find.LineWords
 					case 0:
 						this.On = reader.ReadBoolean();
 						this.IndexFieldName = reader.ReadString();
-						this.SourceFieldName = reader.ReadString();
+						this.SourceFieldName = string.Empty;
 						// Version 0 gives WholeWord true, unlike version 0 of CRuleFindLineMask,
 						// which gives it false.
 						this.WholeWord = true;
