@@ -240,9 +240,12 @@ namespace MisaRo.Rules.Format.Arabic
                     buffer.Append(c);
                 }
             }
-            // The last run is still in the buffer when the loop ends and is placed first. An empty
-            // value leaves both the buffer and the result empty.
-            result = buffer + result;
+            // The last run is still in the buffer when the loop ends and is placed first, with a
+            // leading space moved to its end when a run follows. An empty value leaves both the
+            // buffer and the result empty.
+            string lastBuffer = buffer.ToString();
+            result = lastBuffer.StartsWith(" ") && 0 < result.Length ? lastBuffer.Substring(1).TrimEnd() + " " + result :
+                     lastBuffer + result;
             return result;
         }
 
