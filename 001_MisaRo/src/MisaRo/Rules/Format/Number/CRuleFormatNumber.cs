@@ -484,9 +484,9 @@ namespace MisaRo.Rules.Format.Number
                 // If more than one number, just use the last number.
                 // This is necessary for dates in format "yyyymmdd-nnnn"
                 int fieldSplit = value.LastIndexOf('-');
-                if (-1 != fieldSplit)
+                if (0 < fieldSplit)
                 {
-                    value = value.Substring(fieldSplit);
+                    value = value.Substring(fieldSplit + 1);
                 }
 
                 // Parsed with the current culture, matching the separator added above.
