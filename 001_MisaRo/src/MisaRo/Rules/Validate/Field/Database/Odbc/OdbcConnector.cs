@@ -653,7 +653,7 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc
                     }
                 case "System.DateTime":
                     {
-                        string dateFormat = alsoTime ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd";
+                        string dateFormat = (alsoTime && strValue.Length >= "yyyy-MM-dd HH:mm:ss".Length) ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd";
                         DateTime dateValue = DateTime.ParseExact(strValue.Substring(0, dateFormat.Length), dateFormat, null);
                         string dateResult = dateValue.ToShortDateString();
                         if (alsoTime)
