@@ -2282,7 +2282,9 @@ namespace MisaRo.Rules.Validate.Field.Database {
 								customCharacters += customCharacter;
 							}
 						}
-                        errorText += "\r\nwhere custom characters are: " + customCharacters.Substring(2);
+						if (0 < customCharacters.Length) {
+							errorText += "\r\nwhere custom characters are: " + customCharacters.Substring(2);
+						}
 					}
 				}
 			}
