@@ -398,7 +398,8 @@ namespace MisaRo.Rules.Validate.Field.Database
 			{
 				return btnMnuZoneFullPage.Down ? SelectionType.FullPage   :
 					   btnMnuZoneTopHalf.Down  ? SelectionType.TopHalf    :
-					   btnMnuZoneBottomHalf.Down ? SelectionType.BottomHalf : SelectionType.Lasso;
+					   btnMnuZoneBottomHalf.Down ? SelectionType.BottomHalf :
+					   btnMnuZoneAutomatic.Down ? SelectionType.Automatic : SelectionType.Lasso;
 			}
 		}
 
