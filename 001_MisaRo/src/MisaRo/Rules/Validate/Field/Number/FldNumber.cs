@@ -214,7 +214,12 @@ namespace MisaRo.Rules.Validate.Field.Number
                 values2.Add(Convert.ToDecimal(m_Rule.CalculatedField2, numberFormat));
             else
                 foreach (var value2 in m_IndexInfo[fi2].Values)
-                    values2.Add(Convert.ToDecimal(value2, numberFormat));
+                    try
+                    {
+                        values2.Add(Convert.ToDecimal(value2, numberFormat));
+                    }
+                    catch (Exception)
+                    { }
 
             var results = new List<String>();
             // Each value of the second operand is paired with each value of the first field.
@@ -222,11 +227,11 @@ namespace MisaRo.Rules.Validate.Field.Number
             foreach (var value2 in values2)
                 foreach (var value1 in m_IndexInfo[fi].Values)
                 {
-                    var value1D = Convert.ToDecimal(value1, numberFormat);
                     // If a pair fails, for example by dividing by zero, overflowing or using an
                     // unknown operation code, it is left out of the results.
                     try
                     {
+                        var value1D = Convert.ToDecimal(value1, numberFormat);
                         decimal value3;
                         switch (m_Rule.CalculatedOperation)
                         {
