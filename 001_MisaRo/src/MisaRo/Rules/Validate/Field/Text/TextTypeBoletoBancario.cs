@@ -175,6 +175,17 @@ namespace MisaRo.Rules.Validate.Field.Text
 
 			if (44 == value.Length)
 			{
+				// For a barcode starting with '8', the digit at index 3 checks the other 43 digits
+				// under mod 10 or mod 11.
+				if ('8' == value[0])
+				{
+					string rest = value.Substring(0, 3) + value.Substring(4);
+					if (value[3] - '0' != Dv10(rest) && value[3] - '0' != Dv11(rest))
+					{
+						return false;
+					}
+				}
+
 				// Rearrange the barcode into the typed layout and insert its check digits, so one
 				// set of checks covers both inputs.
 				value = BarcodeToString(value);
