@@ -27,7 +27,7 @@ namespace MisaRo.Rules.Validate.Field.Text
 		{
 			// Always begins with a single dot; trailing dots typed by the user are dropped, so
 			// "pdf." becomes ".pdf".
-			get { return "."+ lstExtension.Text.Trim().TrimEnd('.'); }
+			get { return "."+ lstExtension.Text.Trim().Trim('.'); }
 			// Strips the first character, taken to be the dot that the getter adds.
 			set { lstExtension.Text = value.Length < 1 ? string.Empty : value.Substring(1); }
 		}
@@ -52,13 +52,14 @@ namespace MisaRo.Rules.Validate.Field.Text
 			// open.
 			m_SetupStart      = DateTime.Now;
 			m_IndexFieldValues = new List<string>();
-			foreach (string name in fieldNames)
-				m_IndexFieldValues.Add("@"+name);
+			if (null != fieldNames)
+				foreach (string name in fieldNames)
+					m_IndexFieldValues.Add("@"+name);
 			m_FieldNames = fieldNames;
 			
 			InitializeComponent();
 			
-			EvaluateDocumentCopyFile.Instance.UpdateMenu(popupMenuFolder, popupMenuFolder_ItemClick, new List<string>(fieldNames));
+			EvaluateDocumentCopyFile.Instance.UpdateMenu(popupMenuFolder, popupMenuFolder_ItemClick, null == fieldNames ? new List<string>() : new List<string>(fieldNames));
 
 			// With null field names these controls stay hidden, and the OK check on the invalid
 			// field is skipped because it tests Visible.
