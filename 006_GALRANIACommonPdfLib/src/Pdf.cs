@@ -633,7 +633,7 @@ namespace GALRANIA.Common.PdfLib
 					TimeSpan utcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(creationDate);
 					string timeStr = "(D:" + creationDate.ToString("yyyyMMddHHmmss");
 					if (0.0 > utcOffset.TotalMinutes)
-						timeStr += String.Format("-{0:D2}'{1:D2})", (int)utcOffset.TotalHours, utcOffset.Minutes);
+						timeStr += String.Format("-{0:D2}'{1:D2})", Math.Abs((int)utcOffset.TotalHours), Math.Abs(utcOffset.Minutes));
 					else if (0.0 < utcOffset.TotalMinutes)
 						timeStr += String.Format("+{0:D2}'{1:D2})", (int)utcOffset.TotalHours, utcOffset.Minutes);
 					else
@@ -655,7 +655,7 @@ namespace GALRANIA.Common.PdfLib
 						WriteValue("Subtype", "XML");
 						timeStr = creationDate.ToString("yyyy-MM-ddTHH:mm:ss");
 						if (0.0 > utcOffset.TotalMinutes)
-							timeStr += String.Format("-{0:D2}:{1:D2}", (int)utcOffset.TotalHours, utcOffset.Minutes);
+							timeStr += String.Format("-{0:D2}:{1:D2}", Math.Abs((int)utcOffset.TotalHours), Math.Abs(utcOffset.Minutes));
 						else if (0.0 < utcOffset.TotalMinutes)
 							timeStr += String.Format("+{0:D2}:{1:D2}", (int)utcOffset.TotalHours, utcOffset.Minutes);
 						else
@@ -668,7 +668,6 @@ namespace GALRANIA.Common.PdfLib
 						xmlBytes.CopyTo(streamData, streamHeader.Length);
 						WriteValue("Length", streamData.Length);
 						WriteObjectFooter(streamData, m_MetadataObjectNumber);
-						WriteObjectFooter();
 					}
 				}
 
