@@ -74,11 +74,13 @@ namespace MisaRo_SharePoint
           m_SiteData.Url = uri + "/_vti_bin/SiteData.asmx";
           m_SiteData.Credentials = credential;
           m_SiteData.CookieContainer = cookieContainer;
+          if (timeout > 0) { m_SiteData.Timeout = timeout * 1000; }
 
           m_Lists = new SP.Lists.Lists();
           m_Lists.Url = uri + "/_vti_bin/Lists.asmx";
           m_Lists.Credentials = credential;
           m_Lists.CookieContainer = cookieContainer;
+          if (timeout > 0) { m_Lists.Timeout = timeout * 1000; }
 
           // First request that carries the cookies; a WebException here is mapped by the catch
           // below.
