@@ -35,7 +35,7 @@ namespace MisaRo.Controls
         public int Lines
         {
             get { return m_Line.Length; }
-            set { UpdateLines(value); }
+            set { UpdateLines(value); ResizeLines(); }
         }
         /// <summary>
         /// One array per row: [0] label, [1] text, [2] its button, [3] replacement, [4] its button.
