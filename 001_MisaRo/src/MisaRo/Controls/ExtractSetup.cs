@@ -837,7 +837,7 @@ namespace MisaRo.Controls
             // The rule is added only if its setup dialog was confirmed. A cancelled dialog leaves
             // the list unchanged.
             if (rule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode, JobName,
-                m_Batch.Name, m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
+                m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
             {
                 InsertNewCRule(rule);
             }
@@ -1125,7 +1125,7 @@ namespace MisaRo.Controls
                 // Only a confirmed setup dialog updates the grid row and triggers a test.
                 if (null != rule && rule.Setup(m_SetupStart, m_Exporters, m_ProgressSettings, m_BrowseMode,
                     JobName,
-                    m_Batch.Name, m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
+                    m_Batch != null ? m_Batch.Name : "", m_Document, m_DocumentIndex, m_PageIndex, m_IndexFieldNames))
                 {
                     // Enabled and description
                     UpdateCRule(rule);
