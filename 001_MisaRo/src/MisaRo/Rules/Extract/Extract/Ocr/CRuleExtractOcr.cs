@@ -434,6 +434,9 @@ namespace MisaRo.Rules.Extract.Extract.Ocr {
                     applyRule = (ConvertToString(indexInfo) == setup);
                     break;
                 }
+                if (!applyRule) {
+                    return;
+                }
                 if (applyRule) {
                     // Negative PageIndex counts back from the end. With 5 pages, PageIndex -1
                     // gives page 0, then 5 + 0 = 5, the last page. PageIndex -2 gives page 4.
