@@ -968,7 +968,7 @@ namespace MisaRo.Rules.Extract.Extract.AdvancedBarcode
         {
             using (var dlg = new ConditionSetupDialog(m_JobName,
                                                       m_BatchName,
-                                                      OriginalFileName(m_Document[m_DocumentIndex]),
+                                                      0 <= m_DocumentIndex ? OriginalFileName(m_Document[m_DocumentIndex]) : string.Empty,
                                                       Condition,
                                                       m_IndexFieldNames))
             {
