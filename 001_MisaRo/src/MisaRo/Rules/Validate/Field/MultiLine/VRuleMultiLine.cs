@@ -810,8 +810,9 @@ namespace MisaRo.Rules.Validate.Field.MultiLine
                                 foreach (string c in CustomCharacterMask.Characters)
                                     s += c;
                             }
-                            error += "\r\n" +
-                                "where custom characters are: " + s.Substring(2);
+                            if (0 < s.Length)
+                                error += "\r\n" +
+                                    "where custom characters are: " + s.Substring(2);
                         }
                     }
                 }

@@ -1252,9 +1252,11 @@ namespace MisaRo.Rules.Validate.Field.Text
                                 foreach (string character in CustomCharacterMask.Characters) { legend += character; }
                             }
                             // Substring(2) removes the leading ", " added before the first legend
-                            // item. It throws if the mask has a custom character but no legend
-                            // option is set.
-                            m_ErrorText += "\r\nwhere custom characters are: " + legend.Substring(2);
+                            // item. With no legend option set, no legend is added.
+                            if (0 < legend.Length)
+                            {
+                                m_ErrorText += "\r\nwhere custom characters are: " + legend.Substring(2);
+                            }
                         }
                     }
                 }
