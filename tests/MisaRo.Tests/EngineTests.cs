@@ -21,16 +21,18 @@ namespace MisaRo.Tests
 		[Fact]
 		public void AdvancedOcrPutsTheZonesTextIntoTheIndexField()
 		{
-			var replaced = new CRuleExtractAdvancedOcr { IndexFieldName = "Number", SelectionCm = new RectangleF(1f, 1.5f, 5f, 2f) };
+			var replaced = new CRuleExtractAdvancedOcr { IndexFieldName = "Number", SelectionCm = new RectangleF(1f, 1.5f, 5f, 2f), Condition = CRuleExtractAdvancedOcr.ApplyCondition.FirstDocument };
 			replaced.OcrSettings.Replace = true;
 			replaced.OcrSettings.TextBy = new[] { new TextBy(EvaluateSetFieldValue.Instance.Normalize("Invoice"), EvaluateSetFieldValue.Instance.Normalize("No.")) };
 			MetaToolSettings settings = HostRun.Settings();
 			settings.ExtractRules = new IExtractRule[] { new CRuleExtractAdvancedOcr { IndexFieldName = "Text", SelectionCm = new RectangleF(1f, 1.5f, 5f, 2f) }, replaced };
-			HostRun run = new HostRun("Text", "Number").Document(new[] { "old", "" }, "Invoice 12345                    Total 99").Release(settings);
+			HostRun run = new HostRun("Text", "Number").Document(new[] { "old", "" }, "Invoice 12345                    Total 99").Document(new[] { "", "kept" }, "Invoice 678").Release(settings);
 
 			Assert.True(0 == run.ExitCode, run.Output);
 			Assert.Equal("Invoice 12345", run.Index(0)["Text"]);
 			Assert.Equal("No. 12345", run.Index(0)["Number"]);
+			// The second document does not meet the first-document condition, so its field stays.
+			Assert.Equal("kept", run.Index(1)["Number"]);
 		}
 
 		[Fact]

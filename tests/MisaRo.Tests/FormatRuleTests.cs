@@ -56,7 +56,7 @@ namespace MisaRo.Tests
 		[Fact]
 		public void ArabicReversesTheRunsOfRightToLeftValuesOnly()
 		{
-			Assert.Equal(new[] { "Invoice 12 A", "45 \u05D0\u05D1 12 \u05D2" }, Format(new CRuleFormatArabic { IndexFieldName = "Field" }, "Invoice 12 A", "\u05D2 12 \u05D0\u05D1 45"));
+			Assert.Equal(new[] { "Invoice 12 A", "45 \u05D0\u05D1 12 \u05D2", "\u05D2 12 \u05D0\u05D1" }, Format(new CRuleFormatArabic { IndexFieldName = "Field" }, "Invoice 12 A", "\u05D2 12 \u05D0\u05D1 45", "\u05D0\u05D1 12 \u05D2"));
 		}
 
 		[Theory]
@@ -79,6 +79,7 @@ namespace MisaRo.Tests
 		[Theory]
 		[InlineData(false, ",", "1234567,891", "1,234,567.89")]
 		[InlineData(false, "", "-1'234.5", "-1234.50")]
+		[InlineData(false, "", "20240101-0042", "42.00")]
 		[InlineData(true, ",", "1.234,5", "00,001,234.50")]
 		[InlineData(true, "", "7", "00000007.00")]
 		[InlineData(false, ",", "no number", null)]

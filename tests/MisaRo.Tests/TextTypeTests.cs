@@ -15,6 +15,16 @@ namespace MisaRo.Tests
 		static ITextType Create(string type)
 		{
 			if ("Abn" == type) return new TextTypeAbn();
+			if ("BoletoBarcode" == type)
+			{
+				// Format 1, barcodes only, as the type's setup stores it.
+				MemoryStream format = new MemoryStream();
+				Serializer formatWriter = new Serializer(format);
+				formatWriter.Write(0);
+				formatWriter.Write(1);
+				format.Position = 0;
+				return new TextTypeBoletoBancario(new Deserializer(format));
+			}
 			if ("MatchingFile" != type) return (ITextType)Activator.CreateInstance(typeof(VRuleText).Assembly.GetType("MisaRo.Rules.Validate.Field.Text.TextType" + type), true);
 			// A folder expression and an extension, as the type's setup stores them.
 			string folder = Path.Combine(Path.GetTempPath(), "misaro-" + Guid.NewGuid().ToString("N"));
@@ -38,6 +48,7 @@ namespace MisaRo.Tests
 		[InlineData("VcsBe", "010806817183", "010806817184")]
 		[InlineData("VatBe", "0403170701", "0403170702")]
 		[InlineData("BoletoBancario", "00190000090123456789701234567178910000000012345", "00190000090123456789701234567178810000000012345")]
+		[InlineData("BoletoBarcode", "83640000001331201380008128846271108013618155", "83650000001331201380008128846271108013618155")]
 		[InlineData("Bsn", "111222333", "111222334")]
 		[InlineData("Cpf", "52998224725", "52998224726")]
 		[InlineData("Cnpj", "11222333000181", "11222333000182")]

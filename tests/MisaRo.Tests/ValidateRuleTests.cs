@@ -137,6 +137,17 @@ namespace MisaRo.Tests
 			Assert.Equal(error, rule.ErrorText.Split('\r')[0]);
 		}
 
+		[Fact]
+		public void ACustomCharacterThatAllowsNothingStillReportsTheMask()
+		{
+			string mask = ValidateMask.Instance.Normalize("{C}");
+			CustomCharacterMask nothing = new CustomCharacterMask { LowercaseLetter = false, UppercaseLetter = false, Characters = new string[0] };
+			VRuleText rule = new VRuleText { Mask = mask, CustomCharacterMask = nothing };
+			Assert.False(rule.IsValid(null, Document(1, "x"), 0, "x", new[] { "x" }, true));
+			Assert.StartsWith("The value doesn't match the validation mask:", rule.ErrorText);
+			Assert.StartsWith("The value doesn't match the validation mask:", Rules.Validate.Field.Database.VRuleDatabase.ValidateType("B", Document(1, "x"), "", "x", new TextTypeFormat(), mask, 0, nothing));
+		}
+
 		[Theory]
 		[InlineData("12,5", "")]
 		[InlineData("-0", "The value may not be lower than 1.")]
