@@ -43,19 +43,21 @@ namespace MisaRo.Tests
 			rule.FilterField = new[] { "country" };
 			rule.FilterType = new[] { 0 };
 			rule.FilterValue = new[] { "<IndexValue1>" };
-			rule.IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" } };
+			// A date column read with its time, which the date has none of.
+			rule.AlsoTime = true;
+			rule.IndexFieldMapping = new Dictionary<string, string> { { "Name", "name" }, { "City", "city" }, { "Since", "since" } };
 			MetaToolSettings settings = HostRun.Settings();
 			settings.ValidateRules = new IValidateRule[] { rule };
 			settings.ValidateExportInvalidBatches = true;
 			settings.InvalidErrorField = "Error";
-			HostRun run = new HostRun("Country", "Customer", "Name", "City", "Error")
-				.Document(new[] { "AU", "1001", "", "", "" }, "Invoice 1")
-				.Document(new[] { "AU", "1009", "", "", "" }, "Invoice 2")
-				.Document(new[] { "AU", "2001", "", "", "" }, "Invoice 3")	// a customer in NZ
+			HostRun run = new HostRun("Country", "Customer", "Name", "City", "Error", "Since")
+				.Document(new[] { "AU", "1001", "", "", "", "" }, "Invoice 1")
+				.Document(new[] { "AU", "1009", "", "", "", "" }, "Invoice 2")
+				.Document(new[] { "AU", "2001", "", "", "", "" }, "Invoice 3")	// a customer in NZ
 				.Release(settings);
 
 			Assert.True(0 == run.ExitCode, run.Output);
-			Assert.Equal(new[] { "Abbott Hardware", "Sydney", "" }, new[] { run.Index(0)["Name"], run.Index(0)["City"], run.Index(0)["Error"] });
+			Assert.Equal(new[] { "Abbott Hardware", "Sydney", "", new DateTime(2019, 3, 1).ToShortDateString() + " 00:00:00" }, new[] { run.Index(0)["Name"], run.Index(0)["City"], run.Index(0)["Error"], run.Index(0)["Since"] });
 			Assert.Equal("Customer: No matching record found in the database.", run.Index(1)["Error"]);
 			Assert.Equal(new[] { "", "Customer: No matching record found in the database." }, new[] { run.Index(2)["Name"], run.Index(2)["Error"] });
 		}

@@ -19,14 +19,14 @@ PGPASSWORD=$PASSWORD psql -h 127.0.0.1 -p "$PORT" -U "$ROLE" -d "$DB" -v ON_ERRO
 SET client_min_messages = warning;
 DROP TABLE IF EXISTS customers, regions;
 CREATE TABLE customers (number integer PRIMARY KEY, name varchar(40) NOT NULL, street varchar(40),
-	postcode varchar(10), city varchar(40), country varchar(2), email varchar(60));
+	postcode varchar(10), city varchar(40), country varchar(2), email varchar(60), since date);
 INSERT INTO customers VALUES
-	(1001, 'Abbott Hardware', '12 King Street', '2000', 'Sydney', 'AU', 'orders@abbott.example'),
-	(1002, 'Brennan Bakery', '4 Mill Lane', '3000', 'Melbourne', 'AU', 'info@brennan.example'),
-	(1003, 'Castle Print', '87 High Street', '4000', 'Brisbane', 'AU', 'print@castle.example'),
-	(1004, 'Dunmore Dairy', '3 Harbour Road', '6000', 'Perth', 'AU', 'sales@dunmore.example'),
-	(1005, 'Elm Street Books', '21 Elm Street', '2000', 'Sydney', 'AU', 'books@elm.example'),
-	(2001, 'Fairview Farms', '9 Quay Street', '1010', 'Auckland', 'NZ', 'hello@fairview.example');
+	(1001, 'Abbott Hardware', '12 King Street', '2000', 'Sydney', 'AU', 'orders@abbott.example', '2019-03-01'),
+	(1002, 'Brennan Bakery', '4 Mill Lane', '3000', 'Melbourne', 'AU', 'info@brennan.example', '2020-07-15'),
+	(1003, 'Castle Print', '87 High Street', '4000', 'Brisbane', 'AU', 'print@castle.example', '2018-11-30'),
+	(1004, 'Dunmore Dairy', '3 Harbour Road', '6000', 'Perth', 'AU', 'sales@dunmore.example', '2021-01-04'),
+	(1005, 'Elm Street Books', '21 Elm Street', '2000', 'Sydney', 'AU', 'books@elm.example', '2022-05-20'),
+	(2001, 'Fairview Farms', '9 Quay Street', '1010', 'Auckland', 'NZ', 'hello@fairview.example', '2023-09-12');
 CREATE TABLE regions (postcode_from varchar(4) NOT NULL, postcode_to varchar(4) NOT NULL, region varchar(40));
 INSERT INTO regions VALUES ('2000', '2999', 'New South Wales'), ('3000', '3999', 'Victoria'),
 	('4000', '4999', 'Queensland'), ('6000', '6797', 'Western Australia');
