@@ -92,23 +92,23 @@ namespace MisaRo.Dialog
         {
             if (lstFRules.FocusedNode != null)
             {
-                IFormatRule f_Rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
+                IFormatRule rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
                 // The duplicate is made by serializing the rule and reading it back with the same
                 // Id. This gives an independent copy rather than a second reference to the same
                 // object.
-                using (MemoryStream f_Stream = new MemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
-                    using (Serializer f_Serializer = new Serializer(f_Stream))
+                    using (Serializer serializer = new Serializer(stream))
                     {
-                        f_Rule.Serialize(f_Serializer);
+                        rule.Serialize(serializer);
                         // The stream is rewound so the deserializer reads from the start of what
                         // was just written.
-                        f_Stream.Position = 0;
+                        stream.Position = 0;
 
-                        using (Deserializer f_Deserializer = new Deserializer(f_Stream))
+                        using (Deserializer deserializer = new Deserializer(stream))
                         {
-                            IFormatRule f_Duplicate = MetaToolSettings.DeserializeFormatRule(f_Deserializer, f_Rule.Id);
-                            InsertNewFRule(f_Duplicate);
+                            IFormatRule cloneRule = MetaToolSettings.DeserializeFormatRule(deserializer, rule.Id);
+                            InsertNewFRule(cloneRule);
                         }
                     }
                 }
@@ -121,11 +121,11 @@ namespace MisaRo.Dialog
         {
             // The first column holds the 1-based position. Its value is the row count before the
             // append plus one.
-            TreeListNode f_Node = lstFRules.AppendNode(new object[] {lstFRules.Nodes.Count + 1}, -1);
-            UpdateFRule(f_Node, rule);
+            TreeListNode node = lstFRules.AppendNode(new object[] {lstFRules.Nodes.Count + 1}, -1);
+            UpdateFRule(node, rule);
             if (focus)
             {
-                lstFRules.SetFocusedNode(f_Node);
+                lstFRules.SetFocusedNode(node);
             }
         }
 
@@ -154,12 +154,12 @@ namespace MisaRo.Dialog
         {
             if (lstFRules.FocusedNode != null)
             {
-                IFormatRule f_Rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
+                IFormatRule rule = lstFRules.FocusedNode[colFRule] as IFormatRule;
                 // The row is refreshed only when Setup returns true. A cancelled edit leaves the
                 // shown values as they were.
-                if (f_Rule != null && f_Rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.User, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
+                if (rule != null && rule.Setup(m_SetupStart, m_Exporters, m_Settings.ProgressSettings, BrowseMode.User, m_JobName, m_Batch != null ? m_Batch.Name : "", m_Documents, extractSetup.DocumentIndex, extractSetup.PageIndex, m_IndexFieldNames))
                 {
-                    UpdateFRule(f_Rule);
+                    UpdateFRule(rule);
                 }
             }
         }
@@ -181,29 +181,29 @@ namespace MisaRo.Dialog
                 // append steps below do not fire focus-change handling on rows that are only half
                 // rebuilt.
                 m_TrackFFocusChange = false;
-                int f_Pos = lstFRules.Nodes.IndexOf(lstFRules.FocusedNode);
+                int focusedIndex = lstFRules.Nodes.IndexOf(lstFRules.FocusedNode);
                 lstFRules.FocusedNode = null;
                 try
                 {
                     lstFRules.BeginUnboundLoad();
-                    List<IFormatRule> f_Rules = new List<IFormatRule>();
+                    List<IFormatRule> rules = new List<IFormatRule>();
                     // The list is rebuilt by moving the focused rule and every rule after its
                     // predecessor to the end, in the new order. For rules A B C D with C focused,
                     // C is taken first, then B and D, giving A C B D. Appending also renumbers the
                     // moved rows.
-                    f_Rules.Add(lstFRules.Nodes[f_Pos][colFRule] as IFormatRule);
-                    lstFRules.Nodes.RemoveAt(f_Pos);
-                    // f_Pos now points at the predecessor, which is where the moved rule lands and
+                    rules.Add(lstFRules.Nodes[focusedIndex][colFRule] as IFormatRule);
+                    lstFRules.Nodes.RemoveAt(focusedIndex);
+                    // focusedIndex now points at the predecessor, which is where the moved rule lands and
                     // the row that gets focus in the finally.
-                    f_Pos--;
-                    while (f_Pos < lstFRules.Nodes.Count)
+                    focusedIndex--;
+                    while (focusedIndex < lstFRules.Nodes.Count)
                     {
-                        f_Rules.Add(lstFRules.Nodes[f_Pos][colFRule] as IFormatRule);
-                        lstFRules.Nodes.RemoveAt(f_Pos);
+                        rules.Add(lstFRules.Nodes[focusedIndex][colFRule] as IFormatRule);
+                        lstFRules.Nodes.RemoveAt(focusedIndex);
                     }
-                    foreach (IFormatRule f_FRule in f_Rules)
+                    foreach (IFormatRule rule in rules)
                     {
-                        AppendNewFRule(f_FRule, false);
+                        AppendNewFRule(rule, false);
                     }
                 }
                 finally
@@ -213,7 +213,7 @@ namespace MisaRo.Dialog
                     // Focus is cleared first so that setting the target row always counts as a
                     // focus change, even if the control had kept a focus of its own.
                     lstFRules.FocusedNode = null;
-                    lstFRules.FocusedNode = lstFRules.Nodes[f_Pos];
+                    lstFRules.FocusedNode = lstFRules.Nodes[focusedIndex];
                 }
             }
         }
@@ -225,25 +225,25 @@ namespace MisaRo.Dialog
             if ((lstFRules.FocusedNode != null) && (lstFRules.FocusedNode.NextNode != null))
             {
                 m_TrackFFocusChange = false;
-                int f_Pos = lstFRules.Nodes.IndexOf(lstFRules.FocusedNode);
+                int focusedIndex = lstFRules.Nodes.IndexOf(lstFRules.FocusedNode);
                 lstFRules.FocusedNode = null;
                 try
                 {
                     lstFRules.BeginUnboundLoad();
-                    List<IFormatRule> f_Rules = new List<IFormatRule>();
+                    List<IFormatRule> rules = new List<IFormatRule>();
                     // This mirrors move-up. The successor is taken first, then the focused rule
                     // and the rest are appended after it. For A B C D with B focused, the result
-                    // is A C B D, and focus goes to f_Pos + 1.
-                    f_Rules.Add(lstFRules.Nodes[f_Pos + 1][colFRule] as IFormatRule);
-                    lstFRules.Nodes.RemoveAt(f_Pos + 1);
-                    while (f_Pos < lstFRules.Nodes.Count)
+                    // is A C B D, and focus goes to focusedIndex + 1.
+                    rules.Add(lstFRules.Nodes[focusedIndex + 1][colFRule] as IFormatRule);
+                    lstFRules.Nodes.RemoveAt(focusedIndex + 1);
+                    while (focusedIndex < lstFRules.Nodes.Count)
                     {
-                        f_Rules.Add(lstFRules.Nodes[f_Pos][colFRule] as IFormatRule);
-                        lstFRules.Nodes.RemoveAt(f_Pos);
+                        rules.Add(lstFRules.Nodes[focusedIndex][colFRule] as IFormatRule);
+                        lstFRules.Nodes.RemoveAt(focusedIndex);
                     }
-                    foreach (IFormatRule f_FRule in f_Rules)
+                    foreach (IFormatRule rule in rules)
                     {
-                        AppendNewFRule(f_FRule, false);
+                        AppendNewFRule(rule, false);
                     }
                 }
                 finally
@@ -251,7 +251,7 @@ namespace MisaRo.Dialog
                     lstFRules.EndUnboundLoad();
                     m_TrackFFocusChange = true;
                     lstFRules.FocusedNode = null;
-                    lstFRules.FocusedNode = lstFRules.Nodes[f_Pos + 1];
+                    lstFRules.FocusedNode = lstFRules.Nodes[focusedIndex + 1];
                 }
             }
         }
@@ -274,12 +274,12 @@ namespace MisaRo.Dialog
             {
                 lstRules.Nodes.Remove(lstRules.FocusedNode);
 
-                int f_Number = 0;
-                foreach (TreeListNode f_Node in lstRules.Nodes)
+                int number = 0;
+                foreach (TreeListNode node in lstRules.Nodes)
                 {
                     // colFNumber is written for whichever list is passed in, so any list given
                     // here must use the same number column.
-                    f_Node[colFNumber] = ++f_Number;
+                    node[colFNumber] = ++number;
                 }
             }
         }
@@ -379,19 +379,19 @@ namespace MisaRo.Dialog
                     if (m_Batch != null && (2 == Processing))
                     {
                         ExportProgress.Close();
-                        WaitDialogForm f_Wait = new WaitDialogForm("", "Applying document separation...");
+                        WaitDialogForm waitDialog = new WaitDialogForm("", "Applying document separation...");
                         try
                         {
                             // Only the method whose Id matches SeparateMethod is applied. If no Id
                             // matches, the original batch stays in use as the separated batch.
-                            ISeparateMethod[] f_Methods = new ISeparateMethod[2];
-                            f_Methods[0] = new SeparateIfIndexField();
-                            f_Methods[1] = new SeparateEveryPage();
-                            foreach (ISeparateMethod f_Method in f_Methods)
+                            ISeparateMethod[] methods = new ISeparateMethod[2];
+                            methods[0] = new SeparateIfIndexField();
+                            methods[1] = new SeparateEveryPage();
+                            foreach (ISeparateMethod method in methods)
                             {
-                                if (f_Method.Id.Equals(SeparateMethod))
+                                if (method.Id.Equals(SeparateMethod))
                                 {
-                                    m_SeparatedBatch = f_Method.Apply(false, m_Exporters, m_Settings.ProgressSettings, "1", m_JobName, m_Batch,
+                                    m_SeparatedBatch = method.Apply(false, m_Exporters, m_Settings.ProgressSettings, "1", m_JobName, m_Batch,
                                         SeparateField, DeleteSeparator, SeparateAfter, SeparatorSide, KeepExpressDocuments, SeparateRules);
                                     break;
                                 }
@@ -406,7 +406,7 @@ namespace MisaRo.Dialog
                         }
                         finally
                         {
-                            f_Wait.Close();
+                            waitDialog.Close();
                         }
                     }
                 }
@@ -431,13 +431,13 @@ namespace MisaRo.Dialog
             // GetDocument takes document numbers that start at FirstDocumentNumber, not at zero.
             // For example, with FirstDocumentNumber 1 and three documents, array slots 0..2 read
             // documents 1..3.
-            ICbDocument[] f_Documents = new ICbDocument[batch.DocumentCount];
-            for (int f_Dpc = 0; f_Dpc < batch.DocumentCount; f_Dpc++)
+            ICbDocument[] documents = new ICbDocument[batch.DocumentCount];
+            for (int documentIndex = 0; documentIndex < batch.DocumentCount; documentIndex++)
             {
-                f_Documents[f_Dpc] = batch.GetDocument(f_Dpc + batch.FirstDocumentNumber);
+                documents[documentIndex] = batch.GetDocument(documentIndex + batch.FirstDocumentNumber);
             }
 
-            return f_Documents;
+            return documents;
         }
 
         private void SetupDialog_KeyDown(object sender, KeyEventArgs e)
@@ -525,13 +525,13 @@ namespace MisaRo.Dialog
 
         private void mnuCopy_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            MetaToolSettings f_Settings = new MetaToolSettings();
+            MetaToolSettings settings = new MetaToolSettings();
             // Progress settings are not part of what Save collects from the dialog, so they are
             // copied over from the current settings before copying to the clipboard.
-            f_Settings.ProgressSettings = m_Settings.ProgressSettings;
-            Save(f_Settings);
+            settings.ProgressSettings = m_Settings.ProgressSettings;
+            Save(settings);
 
-            Utilities.ToClipboard(f_Settings);
+            Utilities.ToClipboard(settings);
         }
 
         /**************************************************************************************/
