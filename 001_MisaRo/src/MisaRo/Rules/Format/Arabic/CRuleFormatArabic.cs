@@ -43,12 +43,12 @@ namespace MisaRo.Rules.Format.Arabic
         public string Settings(BrowseMode browseMode, List<string> indexFieldNames) {
             // Only the field name is shown, followed by a colon. The description is not part of
             // this string.
-            string t_default = String.Format
+            string settings = String.Format
             (
                 "{0}:",
                 IndexFieldName
             );
-            return (t_default);
+            return (settings);
         }
 
 
@@ -71,8 +71,8 @@ namespace MisaRo.Rules.Format.Arabic
         {
             try
             {
-                int t_level = reader.ReadInt32();
-                if (t_level == 0)
+                int version = reader.ReadInt32();
+                if (version == 0)
                 {
                     On = reader.ReadBoolean();
                     IndexFieldName = reader.ReadString();
@@ -88,12 +88,12 @@ namespace MisaRo.Rules.Format.Arabic
             {
                 // If there is an exception while deserializing, then we must set values to reasonable initial values
                 // and make certain that it contains valid data.
-                CRuleFormatArabic t_Default = new CRuleFormatArabic();
+                CRuleFormatArabic defaultRule = new CRuleFormatArabic();
                 // Every field is reset, including any that were read before the failure, so the
                 // rule never holds a mix of stored values and default values.
-                On = t_Default.On;
-                IndexFieldName = t_Default.IndexFieldName;
-                m_Description = t_Default.Description;
+                On = defaultRule.On;
+                IndexFieldName = defaultRule.IndexFieldName;
+                m_Description = defaultRule.Description;
             }
         }
 
@@ -178,18 +178,18 @@ namespace MisaRo.Rules.Format.Arabic
             ref IndexInfo[]             indexInfo
         ) {
             // Find index to convert
-            int t_Index = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
+            int fieldIndex = ExtractUtilities.GetIndex(indexInfo, IndexFieldName);
 
             // Convert the index
-            List<string> t_values = new List<string>();
+            List<string> output = new List<string>();
             // Each value is formatted on its own. A value that throws, or that formats to null or
             // empty, is dropped from the field, so the field can end up with fewer values than it
             // started with.
-            foreach (string value in indexInfo[t_Index].Values) {
+            foreach (string value in indexInfo[fieldIndex].Values) {
                 try {
-                    string t_result = Format(value);
-                    if (!String.IsNullOrEmpty(t_result)) {
-                        t_values.Add(t_result);
+                    string result = Format(value);
+                    if (!String.IsNullOrEmpty(result)) {
+                        output.Add(result);
                     }
                 }
                 catch (Exception) {
@@ -197,7 +197,7 @@ namespace MisaRo.Rules.Format.Arabic
             }
             // The field's values are replaced as a whole. Values that were dropped above are not
             // kept.
-            indexInfo[t_Index].Values = t_values.ToArray();
+            indexInfo[fieldIndex].Values = output.ToArray();
         }
 
         /// <summary>
