@@ -13,7 +13,7 @@ using Xunit;
 namespace MisaRo.Tests
 {
 	/// <summary>
-	/// "Settings..." copy and paste (SetupDialog.3.cs mnuCopy/mnuPaste) and the rule lists'
+	/// "Settings..." copy and paste (SetupDialog.FormatRulesAndOptions.cs mnuCopy/mnuPaste) and the rule lists'
 	/// Duplicate, through the serialization they use. Move and delete only reorder the setup
 	/// dialog's lists, whose order Save writes as it is.
 	/// </summary>
@@ -51,7 +51,7 @@ namespace MisaRo.Tests
 		{
 			MetaToolSettings settings = HostRun.Settings();
 			settings.EditRules = Every<IEditRule>();
-			// The Find-line-by-words rule is read as a line-mask rule (B12), and the Arabic format rule is not offered on the Validate tab.
+			// The Find-line-by-words rule is read as a line-mask rule, and the Arabic format rule is not offered on the Validate tab.
 			settings.SeparateRules = settings.ExtractRules = Every<IExtractRule>(typeof(Rules.Extract.Find.LineWords.CRuleFindLineWords));
 			settings.ValidateRules = Every<IValidateRule>();
 			settings.FormatRules = settings.ExtractRules.Where(r => !(r is IExtractRuleExtract) && !r.GetType().Namespace.Contains(".Find.") && !(r is Rules.Format.Arabic.CRuleFormatArabic)).ToArray();
