@@ -553,52 +553,49 @@ namespace MisaRo.Rules.Extract.Extract.AdvancedOcr
                     return;
                 }
 
-                if (apply)
+                // Chg3.2.37 End
+                switch (this.PageSelectionType)
                 {
-                    // Chg3.2.37 End
-                    switch (this.PageSelectionType)
-                    {
-                        case PageSelection.List:
-                            try
-                            {
-                                // An invalid page list is swallowed, so no page is read. In that
-                                // case only the blank or clear handling further down takes effect.
-                                pageNumbers = GALRANIA.Common.NumberList.Evaluate(this.PageList, document.PageCount).ToArray();
-                            }
-                            catch (Exception)
-                            {
-                            }
+                    case PageSelection.List:
+                        try
+                        {
+                            // An invalid page list is swallowed, so no page is read. In that
+                            // case only the blank or clear handling further down takes effect.
+                            pageNumbers = GALRANIA.Common.NumberList.Evaluate(this.PageList, document.PageCount).ToArray();
+                        }
+                        catch (Exception)
+                        {
+                        }
 
-                            break;
-                        case PageSelection.One:
+                        break;
+                    case PageSelection.One:
+                        {
+                            // PageIndex is zero-based. Zero or negative results count back
+                            // from the end: with 5 pages, PageIndex -1 gives selectedPage 0,
+                            // which becomes page 5, and PageIndex -2 becomes page 4. Pages
+                            // that still fall outside 1..PageCount leave pageNumbers empty.
+                            int selectedPage = this.PageIndex + 1;
+
+                            if (selectedPage <= 0)
                             {
-                                // PageIndex is zero-based. Zero or negative results count back
-                                // from the end: with 5 pages, PageIndex -1 gives selectedPage 0,
-                                // which becomes page 5, and PageIndex -2 becomes page 4. Pages
-                                // that still fall outside 1..PageCount leave pageNumbers empty.
-                                int selectedPage = this.PageIndex + 1;
-
-                                if (selectedPage <= 0)
-                                {
-                                    selectedPage = document.PageCount + selectedPage;
-                                }
-
-                                if ((selectedPage > 0) && (selectedPage <= document.PageCount))
-                                {
-                                    pageNumbers = new int[] { selectedPage };
-                                }
+                                selectedPage = document.PageCount + selectedPage;
                             }
 
-                            break;
-                        case PageSelection.All:
-                            pageNumbers = new int[document.PageCount];
-                            for (int count = 0; count < pageNumbers.Length; count++)
+                            if ((selectedPage > 0) && (selectedPage <= document.PageCount))
                             {
-                                pageNumbers[count] = count + 1;
+                                pageNumbers = new int[] { selectedPage };
                             }
+                        }
 
-                            break;
-                    }
+                        break;
+                    case PageSelection.All:
+                        pageNumbers = new int[document.PageCount];
+                        for (int count = 0; count < pageNumbers.Length; count++)
+                        {
+                            pageNumbers[count] = count + 1;
+                        }
+
+                        break;
                 }
             }
 

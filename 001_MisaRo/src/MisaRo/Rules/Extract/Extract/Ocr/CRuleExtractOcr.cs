@@ -437,17 +437,15 @@ namespace MisaRo.Rules.Extract.Extract.Ocr {
                 if (!applyRule) {
                     return;
                 }
-                if (applyRule) {
-                    // Negative PageIndex counts back from the end. With 5 pages, PageIndex -1
-                    // gives page 0, then 5 + 0 = 5, the last page. PageIndex -2 gives page 4.
-                    // Pages outside 1..PageCount are skipped, leaving pages empty.
-                    int page = PageIndex + 1;   // PageIndex is 0 based. Kofax page numbers are 1 based.
-                    if (0 >= page) {
-                        page = document.PageCount + page;
-                    }
-                    if ((0 < page) && (document.PageCount >= page)) {
-                        pages = new int[] { page };
-                    }
+                // Negative PageIndex counts back from the end. With 5 pages, PageIndex -1
+                // gives page 0, then 5 + 0 = 5, the last page. PageIndex -2 gives page 4.
+                // Pages outside 1..PageCount are skipped, leaving pages empty.
+                int page = PageIndex + 1;   // PageIndex is 0 based. Kofax page numbers are 1 based.
+                if (0 >= page) {
+                    page = document.PageCount + page;
+                }
+                if ((0 < page) && (document.PageCount >= page)) {
+                    pages = new int[] { page };
                 }
             }
 
