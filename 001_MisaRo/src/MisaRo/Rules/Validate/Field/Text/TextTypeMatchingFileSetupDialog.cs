@@ -25,8 +25,8 @@ namespace MisaRo.Rules.Validate.Field.Text
 
 		internal string Extension
 		{
-			// Always begins with a single dot; trailing dots typed by the user are dropped, so
-			// "pdf." becomes ".pdf".
+			// Always begins with a single dot; leading and trailing dots typed by the user are
+			// dropped, so ".pdf." becomes ".pdf".
 			get { return "."+ lstExtension.Text.Trim().Trim('.'); }
 			// Strips the first character, taken to be the dot that the getter adds.
 			set { lstExtension.Text = value.Length < 1 ? string.Empty : value.Substring(1); }
