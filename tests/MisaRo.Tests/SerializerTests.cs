@@ -14,7 +14,7 @@ namespace MisaRo.Tests
 	{
 		// Writes with a Serializer that is never disposed and reads the stream back at once, as
 		// ExportConnector.SerializeSettings and the duplicate commands of the setup dialog do.
-		static Deserializer Written(Action<Serializer> write)
+		internal static Deserializer Written(Action<Serializer> write)
 		{
 			MemoryStream stream = new MemoryStream();
 			write(new Serializer(stream));

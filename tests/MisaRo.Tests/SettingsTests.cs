@@ -107,12 +107,9 @@ namespace MisaRo.Tests
 		public void AVersionZeroLineWordsRuleReadsAsALineMaskRule()
 		{
 			// Version 0 stored no source field name.
-			string text = Text(w => { w.Write(0); w.Write(true); w.Write("Amount"); w.Write(new[] { "Total" }); w.Write(new string[0]); w.Write(true); w.Write(false); });
-			using (Deserializer reader = new Deserializer(new MemoryStream(Encoding.UTF8.GetBytes(text))))
-			{
-				var rule = (Rules.Extract.Find.LineMask.CRuleFindLineMask)MetaToolSettings.DeserializeExtractRule(reader, Rules.Extract.Find.LineWords.CRuleFindLineWords.Id);
-				Assert.Equal(new object[] { "Amount", "Total", true }, new object[] { rule.IndexFieldName, string.Join(",", rule.AcceptWords), rule.Required });
-			}
+			Deserializer reader = SerializerTests.Written(w => { w.Write(0); w.Write(true); w.Write("Amount"); w.Write(new[] { "Total" }); w.Write(new string[0]); w.Write(true); w.Write(false); });
+			var rule = (Rules.Extract.Find.LineMask.CRuleFindLineMask)MetaToolSettings.DeserializeExtractRule(reader, Rules.Extract.Find.LineWords.CRuleFindLineWords.Id);
+			Assert.Equal(new object[] { "Amount", "Total", true }, new object[] { rule.IndexFieldName, string.Join(",", rule.AcceptWords), rule.Required });
 		}
 
 		[Fact]

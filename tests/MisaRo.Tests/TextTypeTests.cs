@@ -15,30 +15,14 @@ namespace MisaRo.Tests
 		static ITextType Create(string type)
 		{
 			if ("Abn" == type) return new TextTypeAbn();
-			if ("BoletoBarcode" == type)
-			{
-				// Format 1, barcodes only, as the type's setup stores it.
-				MemoryStream format = new MemoryStream();
-				Serializer formatWriter = new Serializer(format);
-				formatWriter.Write(0);
-				formatWriter.Write(1);
-				format.Position = 0;
-				return new TextTypeBoletoBancario(new Deserializer(format));
-			}
+			// Format 1, barcodes only, as the type's setup stores it.
+			if ("BoletoBarcode" == type) return new TextTypeBoletoBancario(SerializerTests.Written(w => { w.Write(0); w.Write(1); }));
 			if ("MatchingFile" != type) return (ITextType)Activator.CreateInstance(typeof(VRuleText).Assembly.GetType("MisaRo.Rules.Validate.Field.Text.TextType" + type), true);
 			// A folder expression and an extension, as the type's setup stores them.
 			string folder = Path.Combine(Path.GetTempPath(), "misaro-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "INV001.pdf"), "");
-			MemoryStream settings = new MemoryStream();
-			Serializer writer = new Serializer(settings);
-			writer.Write(2);
-			writer.Write("\"" + folder + "\"");
-			writer.Write(".pdf");
-			writer.Write(false);
-			writer.Write("");
-			settings.Position = 0;
-			return new TextTypeMatchingFile(new Deserializer(settings));
+			return new TextTypeMatchingFile(SerializerTests.Written(w => { w.Write(2); w.Write("\"" + folder + "\""); w.Write(".pdf"); w.Write(false); w.Write(""); }));
 		}
 
 		// Each type with its settings as a new rule has them; a wrong check digit is refused.
