@@ -42,11 +42,11 @@ namespace MisaRo.Tests
 
 		// The Set field value rule of the Extract tab (as DocumentConverted applies it) and of the
 		// Separate tab (page by page, as the separation applies it); a value it can't evaluate
-		// clears the field.
+		// leaves the field as it was.
 		[Theory]
 		[InlineData(BrowseMode.Source, true, "{Line number 2}. {@Target}", "01. x\n02. y")]
 		[InlineData(BrowseMode.Source, false, "\"{Original file name}\" of {Batch document count}", "\"scan7.tif\" of 3")]
-		[InlineData(BrowseMode.Source, false, "{Index value 7}", "")]
+		[InlineData(BrowseMode.Source, false, "{Index value 7}", "x\ny")]
 		[InlineData(BrowseMode.Separation, false, "Page {Batch page number} of {Batch page count}", "Page 5 of 9")]
 		public void SetFieldValue(BrowseMode mode, bool multiLine, string typed, string expected)
 		{

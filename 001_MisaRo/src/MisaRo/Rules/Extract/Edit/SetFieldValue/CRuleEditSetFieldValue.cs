@@ -355,8 +355,7 @@ namespace MisaRo.Rules.Extract.Edit.SetFieldValue
                         break;
                 }
 
-                // A failing evaluation is swallowed and the field is then set to an empty list,
-                // not left unchanged.
+                // A failing evaluation is swallowed and the field is left unchanged.
                 if (apply)
                 {
                     List<string> indexValues = new List<string>();
@@ -381,10 +380,10 @@ namespace MisaRo.Rules.Extract.Edit.SetFieldValue
                             indexValues.AddRange(Lines((BrowseMode.Batch == browseMode) ? EvaluateSetFieldBatchValue.Instance.Evaluate(Value, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, batchPageNumber, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), values.ToArray(), originalFileName)
                                 : EvaluateSetFieldValue.Instance.Evaluate(Value, 1, jobName, batchName, batchDocumentCount, batchPageCount, batchSheetCount, batchExportTime, document.Number, document.PageCount, GALRANIA.Common.Utilities.DocumentSheetCount(document), values.ToArray(), originalFileName)));
                         }
+                        // The field is replaced by the evaluated lines; an empty result clears it.
+                        indexInfo[index].Values = indexValues.ToArray();
                     }
                     catch (Exception) { }
-                    // The field is replaced by the evaluated lines; an empty result clears it.
-                    indexInfo[index].Values = indexValues.ToArray();
                 }
             }
         }
