@@ -146,6 +146,21 @@ namespace MisaRo.Tests
 			using (new Operator(typeof(ImageEditorDialog), editor => editor.DialogResult = DialogResult.Cancel, DialogResult.Yes))
 				cancelled = Record.Exception(() => new ERuleImageEditor().Batch("Test", "Job", batch, null));
 			Assert.Equal("Export cancelled by user.", cancelled?.Message);
+
+			// Stepping back from the first page leaves it unvisited: export is refused, and the next
+			// unvisited page is the first one.
+			using (new Operator(typeof(ImageEditorDialog), editor =>
+			{
+				Click(editor, "btnNextDocument_Click");
+				Click(editor, "btnFirstDocument_Click");
+				Click(editor, "btnPreviousIndex_Click");
+				Click(editor, "btnExport_Click");
+				Assert.Equal(DialogResult.None, editor.DialogResult);
+				Click(editor, "btnNextIndex_Click");
+				Assert.Equal(DialogResult.None, editor.DialogResult);
+				Click(editor, "btnExport_Click");
+			}, DialogResult.Yes))
+				new ERuleImageEditor { ExportInvalidBatches = false }.Batch("Test", "Job", batch, null);
 		}
 
 		/// <summary>

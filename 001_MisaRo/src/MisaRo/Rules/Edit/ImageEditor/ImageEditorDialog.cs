@@ -1069,7 +1069,7 @@ namespace MisaRo.Rules.Edit.ImageEditor
 		/// </summary>
 		private void NextInvalid_Click()
 		{
-			if( NextInvalidField( m_DocumentIndex, m_PageIndex ) || NextInvalidField( 0, 0 ))
+			if( NextInvalidField( m_DocumentIndex, m_PageIndex ) || NextInvalidField( 0, -1 ))
 			{
 				SetDocument( m_NextDocumentIndex, m_NextPageIndex, false );
 			}
@@ -1090,7 +1090,7 @@ namespace MisaRo.Rules.Edit.ImageEditor
 			SaveIndexValue();
 			// Any unvisited page blocks export unless invalid batches may be exported. In that
 			// case the user must confirm.
-			if(  NextInvalidField( 0, 0 ) )
+			if(  NextInvalidField( 0, -1 ) )
 			{
 				if( ! m_ExportInvalidBatches )
                 {
