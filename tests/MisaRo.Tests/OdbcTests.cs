@@ -113,17 +113,18 @@ namespace MisaRo.Tests
 		}
 
 		[Theory]
-		[InlineData(0, "UPPER(country) = 'D''U'")]
-		[InlineData(1, "UPPER(country) LIKE 'D''U%'")]
-		public void FormatterFiltersByType(int filterType, string condition)
+		[InlineData(0, "UPPER(country) = 'D''U'", 0, "ORDER BY customers.name LIMIT 2")]
+		[InlineData(1, "UPPER(country) LIKE 'D''U%'", 0, "ORDER BY customers.name LIMIT 2")]
+		[InlineData(0, "UPPER(country) = 'D''U'", 1, "AND ROWNUM <= 2 ORDER BY customers.name")]
+		public void FormatterFiltersByTypeAndLimitsTheRowCount(int filterType, string condition, int count, string end)
 		{
 			Field name = new Field("name", typeof(string), "varchar", 40, false);
 			Field country = new Field("country", typeof(string), "varchar", 2, false);
-			string sql = new OdbcGenericSqlFormatter().FindString(new SqlFormat(BracketFormat.None, CaseFormat.Upper, QualifyFormat.OrderByTable, TerminatorFormat.None, CountFormat.Limit),
+			string sql = new OdbcGenericSqlFormatter().FindString(new SqlFormat(BracketFormat.None, CaseFormat.Upper, QualifyFormat.OrderByTable, TerminatorFormat.None, (CountFormat)count),
 				new TableName("customers", "public.customers", "public", true), true, new[] { country, name, name }, new[] { filterType, 0, 0 }, new[] { "d'u", "", "" },
 				name, null, "ab", 2, new[] { name, country });
 
-			Assert.Equal("SELECT name,country FROM customers WHERE (" + condition + ") AND (UPPER(name) LIKE 'AB%') ORDER BY customers.name LIMIT 2", sql);
+			Assert.Equal("SELECT name,country FROM customers WHERE (" + condition + ") AND (UPPER(name) LIKE 'AB%') " + end, sql);
 		}
 	}
 }

@@ -539,16 +539,16 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc
             #region count option
 
             string[][] countFormats = new[]{
-                new[]{CountFormat.Limit.ToString(), "", " LIMIT 1"}   //  SELECT [Name] FROM [Contact] WHERE Name LIKE UCASE('%e%') ORDER BY [Contact].[Name] LIMIT 1  
-                , new[]{CountFormat.RowNum.ToString(), "", " WHERE ROWNUM <= 1"} //  SELECT "Name" FROM "Contact" WHERE UPPER(Name) LIKE '%OU%' AND ROWNUM <= 1 ORDER BY "Contact"."Name"
-                , new[]{CountFormat.Top.ToString(), " TOP 1", ""}
-                , new[]{CountFormat.Fetch.ToString(), "", ""}   // FETCH FIRST 1 ROW ONLY
+                new[]{CountFormat.Limit.ToString(), "", " LIMIT 1", ""}   //  SELECT [Name] FROM [Contact] WHERE Name LIKE UCASE('%e%') ORDER BY [Contact].[Name] LIMIT 1  
+                , new[]{CountFormat.RowNum.ToString(), "", "", " AND ROWNUM <= 1"} //  SELECT "Name" FROM "Contact" WHERE UPPER(Name) LIKE '%OU%' AND ROWNUM <= 1 ORDER BY "Contact"."Name"
+                , new[]{CountFormat.Top.ToString(), " TOP 1", "", ""}
+                , new[]{CountFormat.Fetch.ToString(), "", "", ""}   // FETCH FIRST 1 ROW ONLY
             };
             // ORDER::  TOP, WHERE ROWNUM <= 1, LIMIT
             int index2;
             for (index2 = 0; index2 < countFormats.Length; index2++)
             {
-                string command = string.Format(sqlFormats[index0][3], table.Name, fields[0], caseFormats[index1][1], countFormats[index2][1], countFormats[index2][2], table.Schema);
+                string command = string.Format(sqlFormats[index0][3], table.Name, fields[0], caseFormats[index1][1] + countFormats[index2][3], countFormats[index2][1], countFormats[index2][2], table.Schema);
                 if (IsSqlRequestValid(command, fields))
                 {
                     countIndex = (CountFormat)Enum.Parse(typeof(CountFormat), countFormats[index2][0]);

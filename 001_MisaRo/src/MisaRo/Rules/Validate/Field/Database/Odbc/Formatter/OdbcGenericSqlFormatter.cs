@@ -234,11 +234,10 @@ namespace MisaRo.Rules.Validate.Field.Database.Odbc.Formatter
 
         private string RowNumString(string tableName, string where, int maxiRecords, string orderBy, string[] fieldNames)
         {
-            // The ROWNUM clause is appended after ORDER BY as its own WHERE, so the output has two
-            // WHERE keywords.
-            return string.Format("SELECT {3} FROM {0} {2}{4}{1}",
+            // The ROWNUM condition joins the WHERE clause with AND, before ORDER BY.
+            return string.Format("SELECT {3} FROM {0} {2}{1}{4}",
                                         tableName,
-                                        0 < maxiRecords ? string.Format(" WHERE ROWNUM <= {0}", maxiRecords) : "",
+                                        0 < maxiRecords ? string.Format("AND ROWNUM <= {0} ", maxiRecords) : "",
                                         where,
                                         string.Join(",", fieldNames),
                                         orderBy);
