@@ -85,6 +85,11 @@ namespace CB_SharePoint.SharePoint.Online
       try
       {
         string realm = m_Host.GetLeftPart(UriPartial.Authority) + "/_forms/default.aspx?wa=wsignin1.0";
+
+        // Sets TLS 1.2 for the token request and every later request in the process.
+        System.Net.ServicePointManager.SecurityProtocol =
+                    System.Net.SecurityProtocolType.Tls12;
+
         string xml = GetResponse(MisaRo_SharePoint.Properties.Settings.Default.Office365Sts, realm);
         XDocument xDoc = XDocument.Parse(xml);
 
@@ -101,10 +106,6 @@ namespace CB_SharePoint.SharePoint.Online
         {
           if (x.Name == XName.Get("BinarySecurityToken", Wsse)) { securityToken.Add(x); }
         }
-
-        // Sets TLS 1.2 for every later request in the process.
-        System.Net.ServicePointManager.SecurityProtocol =
-                    System.Net.SecurityProtocolType.Tls12;
 
         byte[] data = Encoding.UTF8.GetBytes(securityToken[0].Value);
 
